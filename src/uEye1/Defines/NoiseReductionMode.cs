@@ -1,0 +1,12 @@
+namespace uEye1.Defines
+{
+	// Noise Reduction Modes
+	public enum NoiseReductionMode
+	{
+		// disable noise reduction
+		Off = 0x00,
+
+		// enable adaptive noise reduction
+		Adaptive = 0x01
+	}
+}

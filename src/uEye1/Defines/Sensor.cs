@@ -1,0 +1,342 @@
+namespace uEye1.Defines
+{
+	// Sensor types
+	public enum Sensor
+	{
+		// UI-141x-M (IS0102, IS0107)
+		UI141X_M		= 0x0001,
+
+		// UI-141x-C (IS0102, IS0107)
+		UI141X_C		= 0x0002,
+
+		// UI-144x-M (IS0113)
+		UI144X_M		= 0x0003,
+
+		// UI-144x-C (IS0115)
+		UI144X_C		= 0x0004,
+
+		// UI-154x-M (IS0202P, IS0208P, I0228P)
+		UI154X_M		= 0x0030,
+
+		// UI-154x-C (IS0201P, IS0207P, IS0227P)
+		UI154X_C		= 0x0031,
+
+		// UI-145x-C
+		UI145X_C		= 0x0008,
+
+		// UI-146x-C
+		UI146X_C		= 0x000A,
+
+		// UI-148x-M
+		UI148X_M		= 0x000B,
+
+		// UI-148x-C
+		UI148X_C		= 0x000C,
+
+		// UI-121x-M (S/N DEXxxxxxxx)
+		UI121X_M		= 0x0010,
+
+		// UI-121x-C (S/N DEXxxxxxxx)
+		UI121X_C		= 0x0011,
+
+		// UI-122x-M (S/N 402/403xxxx)
+		UI122X_M		= 0x0012,
+
+		// UI-122x-C (S/N 404/405xxxx)
+		UI122X_C		= 0x0013,
+
+		//UI-164xx-C
+		UI164X_C		= 0x0015,
+
+		//UI-155xx-C
+		UI155X_C = 0x0017,
+
+		// UI-1223LE-M (I0162, I0163, I0165, I0168))
+		UI1223_M		= 0x0018,
+
+		// UI-1223LE-C (I0160, I0161, I0164, I0167)
+		UI1223_C		= 0x0019,
+
+		// UI-149x-M
+		UI149X_M		= 0x003E,
+
+		// UI-149x-C
+		UI149X_C		= 0x003F,
+
+		// UI-1225LE-M
+		UI1225_M		= 0x0022,
+
+		// UI-1225LE-C
+		UI1225_C		= 0x0023,
+
+		// UI-1645LE-C
+		UI1645_C		= 0x0025,
+
+		// UI-1555LE-C
+		UI1555_C		= 0x0027,
+
+		// UI-1545LE-M
+		UI1545_M		= 0x0028,
+
+		// UI-1545LE-C
+		UI1545_C		= 0x0029,
+
+		// UI-1455LE-C
+		UI1455_C		= 0x002B,
+
+		// UI-1465LE-C
+		UI1465_C		= 0x002D,
+
+		// UI-1485LE-M
+		UI1485_M		= 0x002E,
+
+		// UI-1485LE-C
+		UI1485_C		= 0x002F,
+
+		// UI-1495LE-M
+		UI1495_M		= 0x0040,
+
+		// UI-1495LE-C
+		UI1495_C		= 0x0041,
+
+		// UI-112x-M
+		UI112X_M		= 0x004A,
+
+		// UI-112x-C
+		UI112X_C		= 0x004B,
+
+		// UI-1008xLE-M
+		UI1008_M		= 0x004C,
+
+		// UI-1008xLE-C
+		UI1008_C		= 0x004D,
+
+		// UI-1240-M
+		UI1240_M		= 0x0050,
+
+		// UI-1240-C
+		UI1240_C		= 0x0051,
+
+		// UI-1240-NIR
+		UI1240_NIR		= 0x0062,
+
+		// UI-1240-LE-M
+		UI1240_LE_M		= 0x0054,
+
+		// UI-1240-LE-C
+		UI1240_LE_C		= 0x0055,
+
+		// UI-1240-LE-NIR
+		UI1240_LE_NIR	= 0x0064,
+
+		// UI-1240-ML-M
+		UI1240_ML_M		= 0x0066,
+
+		// UI-1240-ML-C
+		UI1240_ML_C		= 0x0067,
+
+		// UI-1240-ML-NIR
+		UI1240_ML_NIR	= 0x0200,
+
+		// UI-1243-M-SMI
+		UI1243_M_SMI	= 0x0078,
+
+		// UI-1243-C-SMI
+		UI1243_C_SMI	= 0x0079,
+
+		// UI-1543-M
+		UI1543_M		= 0x0032,
+
+		// UI-1543-C
+		UI1543_C		= 0x0033,
+
+		// UI-1544LE-M
+		UI1544_M		= 0x003A,
+
+		// UI-1544LE-C
+		UI1544_C		= 0x003B,
+
+		// UI-1543LE-M-WO
+		UI1543_M_WO		= 0x003C,
+
+		// UI-1543LE-C-WO
+		UI1543_C_WO		= 0x003D,
+
+		// UI-1453LE-C
+		UI1453_C		= 0x0035,
+
+		// UI-1463LE-C
+		UI1463_C		= 0x0037,
+
+		// UI-1483LE-M
+		UI1483_M		= 0x0038,
+
+		// UI-1483LE-C
+		UI1483_C		= 0x0039,
+
+		// UI-1493LE-M
+		UI1493_M		= 0x004E,
+
+		// UI-1493LE-C
+		UI1493_C		= 0x004F,
+
+		// UI-1463LE-M-WO
+		UI1463_M_WO		= 0x0044,
+
+		// UI-1463LE-C-WO
+		UI1463_C_WO		= 0x0045,
+
+		// UI-1553LE-C-WN
+		UI1553_C_WN		= 0x0047,
+
+		// UI-1483LE-M-WO
+		UI1483_M_WO		= 0x0048,
+
+		// UI-1483LE-C-WO
+		UI1483_C_WO		= 0x0049,
+
+		// UI-1580LE-M
+		UI1580_M		= 0x005A,
+
+		// UI-1580LE-C
+		UI1580_C		= 0x005B,
+
+		// UI-1580LE-M-GL
+		UI1580_LE_M		= 0x0060,
+
+		// UI-1580LE-C-GL
+		UI1580_LE_C		= 0x0061,
+
+		// UI-1360
+		UI1360_M		= 0x0068,
+
+		// UI-1360
+		UI1360_C		= 0x0069,
+
+		// UI-1370
+		UI1370_M		= 0x006A,
+
+		// UI-1370
+		UI1370_C		= 0x006B,
+
+		// UI-1250
+		UI1250_M		= 0x006C,
+
+		// UI-1250
+		UI1250_C		= 0x006D,
+
+		// UI-1250-NIR
+		UI1250_NIR		= 0x006E,
+
+		// UI-1250-LE
+		UI1250_LE_M		= 0x0070,
+
+		// UI-1250-LE
+		UI1250_LE_C		= 0x0071,
+
+		// UI-1250-LE-NIR
+		UI1250_LE_NIR	= 0x0072,
+
+		// UI-1250-ML
+		UI1250_ML_M		= 0x0074,
+
+		// UI-1250-ML
+		UI1250_ML_C		= 0x0075,
+
+		// UI-1250-ML
+		UI1250_ML_NIR	= 0x0202,
+
+		// XS
+		XS	            = 0x020B,
+
+		// UI-1493LE-M-AR
+		UI1493_M_AR		= 0x0204,
+
+		// UI-1493LE-C-AR
+		UI1493_C_AR		= 0x0205,
+
+		// UI-223x-M
+		UI223X_M		= 0x0080,
+
+		// UI-223x-C
+		UI223X_C		= 0x0081,
+
+		// UI-241x-M
+		UI241X_M		= 0x0082,
+
+		// UI-241x-C
+		UI241X_C		= 0x0083,
+
+		// UI-234x-M
+		UI234X_M		= 0x0084,
+
+		// UI-234x-C
+		UI234X_C		= 0x0085,
+
+		// UI-233x-M
+		UI233X_M		= 0x0086,
+
+		// UI-233x-C
+		UI233X_C		= 0x0087,
+
+		// UI-221x-M
+		UI221X_M		= 0x0088,
+
+		// UI-221x-C
+		UI221X_C		= 0x0089,
+
+		// UI-231x-M
+		UI231X_M		= 0x0090,
+
+		// UI-231x-C
+		UI231X_C		= 0x0091,
+
+		// UI-222x-M
+		UI222X_M		= 0x0092,
+
+		// UI-222x-C
+		UI222X_C		= 0x0093,
+
+		// UI-224x-M
+		UI224X_M		= 0x0096,
+
+		// UI-224x-C
+		UI224X_C		= 0x0097,
+
+		// UI-225x-M
+		UI225X_M		= 0x0098,
+
+		// UI-225x-C
+		UI225X_C		= 0x0099,
+
+		// UI-214x-M
+		UI214X_M		= 0x009A,
+
+		// UI-214x-C
+		UI214X_C		= 0x009B,
+
+		// UI-228x-M
+		UI228X_M		= 0x009C,
+
+		// UI-228x-C
+		UI228X_C		= 0x009D,
+
+		// UI-241x-M-R2
+		UI241X_M_R2		= 0x0182,
+
+		// UI-241x-C-R2
+		UI241X_C_R2		= 0x0183,
+
+		// UI-251x-M
+		UI251X_M		= 0x0182,
+
+		// UI-251x-C
+		UI251X_C		= 0x0183,
+
+		// UI-2130-M
+		UI2130_M		= 0x019E,
+
+		// UI-2130-C
+		UI2130_C		= 0x019F
+	}
+}
