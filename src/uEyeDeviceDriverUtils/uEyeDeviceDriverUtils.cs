@@ -59,6 +59,16 @@ namespace uEyeDeviceDriverUtils
 
     #endregion
 
+    /// <summary>
+    /// Indexes of a three-value range as the camera returns it: minimum, maximum, increment.
+    /// </summary>
+    public enum RANGE
+    {
+        MIN = 0,
+        MAX = 1,
+        INC = 2
+    }
+
     public static class Utils
     {
         /// <summary>
