@@ -13,6 +13,8 @@ using System.Runtime.InteropServices;
 
 using LanteRa.DeviceDriver.uEyeDriver.Acquisition;
 using LanteRa.DeviceDriver.uEyeDriver.Low_Level_Classes;
+using IS_CONSTANTS = uEye;
+using IS_EXPOSURE_CMD = uEye.IS_EXPOSURE_CMD;
 
 namespace LanteRa.DeviceDriver.uEyeDriver
 {
@@ -446,6 +448,8 @@ namespace LanteRa.DeviceDriver.uEyeDriver
                 return bIsFinished;
             }
             string current_alias = "";
+            // Set below only when an alias matches, so a device of an earlier call is not taken.
+            m_s32TempDeviceId_uEye = 0;
 
             int s32CameraID = 0;
             int s32DeviceID = 0;
@@ -534,6 +538,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
                         m_eventLogAccess.AddWarning(this, GetType().Name + ": OpenDevice: " + LastErrorMessage);
                     }
                     currentDevice = null;
+                    m_Devices[s32TempDeviceId_NC60] = null;
                     bIsFinished = false;
         
                 }
@@ -556,7 +561,10 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             }
             else
             {
+                LastErrorCode = NcDeviceDriverError.ncDrvDeviceOpenFailed;
+                LastErrorMessage = "The device with the alias \"" + alias + "\" is unavailable.";
                 currentDevice = null;
+                m_Devices[s32TempDeviceId_NC60] = null;
                 bIsFinished = false;
    
             }
@@ -583,14 +591,8 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             LastErrorMessage = string.Empty;
 
             uEyeDevice device = m_Devices[s32TempDeviceId_NC60];
-            m_s32ValidCamerasCounter -= 1;
-            m_s32CameraCounter -= 1;
 
-            if ((ThreadMessagePage != null) && (m_s32ValidCamerasCounter == 0))
-            {
-                DestroyMessagePage();
-            }
-            
+            // A device that is not open leaves the counters as they are.
             if (device == null)
             {
                 LastErrorCode = NcDeviceDriverError.ncDrvDeviceCloseFailed;
@@ -600,6 +602,14 @@ namespace LanteRa.DeviceDriver.uEyeDriver
                     m_eventLogAccess.AddWarning(this, GetType().Name + ": CloseDevice: " + LastErrorMessage);
                 }
                 return false;
+            }
+
+            m_s32ValidCamerasCounter -= 1;
+            m_s32CameraCounter -= 1;
+
+            if ((ThreadMessagePage != null) && (m_s32ValidCamerasCounter == 0))
+            {
+                DestroyMessagePage();
             }
 
             // The slot is cleared so that OpenDevice can hand the same index out again.

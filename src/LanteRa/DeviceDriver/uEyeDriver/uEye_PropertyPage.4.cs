@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using LanteRa.BaseTypes;
-using uEye;
+using DEFINE = global::uEye;
 
 namespace LanteRa.DeviceDriver.uEyeDriver
 {
@@ -759,16 +759,16 @@ namespace LanteRa.DeviceDriver.uEyeDriver
                         int width = BitConverter.ToInt32(bytes, offset + j + 4);
                         int height = BitConverter.ToInt32(bytes, offset + j + 8);
 
-                        this.FormatInfoList[i].Size = new global::uEye.Types.Size<int>(width, height);
+                        this.FormatInfoList[i].Size = new uEye1.Types.Size<int>(width, height);
 
                         int PosX = BitConverter.ToInt32(bytes, offset + j + 12);
                         int PosY = BitConverter.ToInt32(bytes, offset + j + 16);
 
-                        this.FormatInfoList[i].Position = new global::uEye.Types.Point<int>(PosX, PosY);
+                        this.FormatInfoList[i].Position = new uEye1.Types.Point<int>(PosX, PosY);
 
-                        this.FormatInfoList[i].CaptureMode = (global::uEye.Defines.CaptureMode)BitConverter.ToUInt32(bytes, offset + j + 20);
-                        this.FormatInfoList[i].BinningMode = (global::uEye.Defines.BinningMode)BitConverter.ToUInt32(bytes, offset + j + 24);
-                        this.FormatInfoList[i].SubsamplingMode = (global::uEye.Defines.SubsamplingMode)BitConverter.ToUInt32(bytes, offset + j + 28);
+                        this.FormatInfoList[i].CaptureMode = (uEye1.Defines.CaptureMode)BitConverter.ToUInt32(bytes, offset + j + 20);
+                        this.FormatInfoList[i].BinningMode = (uEye1.Defines.BinningMode)BitConverter.ToUInt32(bytes, offset + j + 24);
+                        this.FormatInfoList[i].SubsamplingMode = (uEye1.Defines.SubsamplingMode)BitConverter.ToUInt32(bytes, offset + j + 28);
                         string strName = System.Text.Encoding.UTF8.GetString(bytes, offset + j + 32, 64);
                         // The name is cut at the first NUL. A name that fills all 64 bytes with no
                         // NUL would make IndexOf return -1 and Substring throw.

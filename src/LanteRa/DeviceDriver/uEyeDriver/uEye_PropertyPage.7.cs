@@ -2,10 +2,7 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 
-using uEye;
-using LanteRa.Base;
 using LanteRa.BaseTypes;
-using LanteRa.ExternalDevice.CameraDriver.uEyeDriver;
 
 namespace LanteRa.DeviceDriver.uEyeDriver
 {

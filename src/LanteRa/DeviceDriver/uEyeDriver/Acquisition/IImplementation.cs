@@ -2,8 +2,6 @@ using LanteRa.BaseTypes.DeviceDriver;
 
 namespace LanteRa.DeviceDriver.uEyeDriver.Acquisition
 {
-	using uEye;
-
 	/// <summary>
 	/// Represents an acquisition implementation, thus it defines the methods
 	/// which are called by the base driver without taking into account any

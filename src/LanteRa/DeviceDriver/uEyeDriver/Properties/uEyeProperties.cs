@@ -149,6 +149,20 @@ namespace LanteRa.DeviceDriver.uEyeDriver.Properties
           
                 return uValue;
               }
+
+            /// <summary>
+            /// Lets the driver fill count values in one buffer and returns them. Any error code
+            /// throws.
+            /// </summary>
+            unsafe private uint[] GenericArray(uint cmd, uint count)
+            {
+                uint[] uValues = new uint[count];
+                fixed (uint* pValues = uValues)
+                {
+                    uEyeDeviceDriverUtils.Utils.THROW_IF_ERROR(m_device.Get_uEyeObject().PixelClock(cmd, (IntPtr)pValues, count * (uint)sizeof(uint)));
+                }
+                return uValues;
+            }
         }
     }
 }

@@ -2,14 +2,14 @@ using System;
 using System.Windows.Forms;
 using MelleVan.IDS.uEye.NET ;
 
-namespace LanteRa.DeviceDriver.SimpleExample
+namespace LanteRa.DeviceDriver.uEyeDriver
 {
     public partial class uEye_MessagePage : Form
     {
-        private ExampleDevice m_device = null;                                   // Device
+        private uEyeDevice m_device = null;                                   // Device
         private Low_Level_Classes.CCameraParameters m_lowLevelDevice;     // low level Device
         private int m_s32Ret = 0;
-        private ExampleDeviceDriver m_DeviceDriver;
+        private uEyeDeviceDriver m_DeviceDriver;
 
         // Hilfsobjekt für das alte DeviceManager.dll
         private uEye m_uEyeTemp;
@@ -27,9 +27,9 @@ namespace LanteRa.DeviceDriver.SimpleExample
             // HandleUeyeMessage_Object.
             m_s32Message = 1;
             m_device = null;
-            m_device = ExampleDeviceDriver.GetDevice(s32uEyeCamId);
-            m_lowLevelDevice = ExampleDeviceDriver.CameraParameters;
-            m_DeviceDriver = ExampleDeviceDriver.CreateInstance();
+            m_device = uEyeDeviceDriver.GetDevice(s32uEyeCamId);
+            m_lowLevelDevice = uEyeDeviceDriver.CameraParameters;
+            m_DeviceDriver = uEyeDeviceDriver.CreateInstance();
             InitializeComponent();
             InitMessage_No_Object();
         }

@@ -1,4 +1,4 @@
-namespace LanteRa.DeviceDriver.SimpleExample
+namespace LanteRa.DeviceDriver.uEyeDriver
 {
     partial class uEye_MessagePage
     {

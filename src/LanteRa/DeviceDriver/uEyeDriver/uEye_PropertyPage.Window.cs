@@ -2,7 +2,7 @@ using LanteRa.BaseTypes;
 using System;
 using System.Windows.Forms;
 
-namespace LanteRa.DeviceDriver.SimpleExample
+namespace LanteRa.DeviceDriver.uEyeDriver
 {
     public partial class uEye_PropertyPage : Form
     {

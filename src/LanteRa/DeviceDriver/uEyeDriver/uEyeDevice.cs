@@ -4,12 +4,12 @@ using System.Text;
 using Microsoft.Win32;
 using System.IO;
 using System.Xml.Serialization;
-using LanteRa.DeviceDriver.SimpleExample.Low_Level_Classes;
+using LanteRa.DeviceDriver.uEyeDriver.Low_Level_Classes;
 using LanteRa.BaseTypes.DeviceDriver;
 
-namespace LanteRa.DeviceDriver.SimpleExample
+namespace LanteRa.DeviceDriver.uEyeDriver
 {
-    public class ExampleDevice
+    public class uEyeDevice
     {
         //---------- Members ----------
         public CMemoryStatus[] m_MemoryStatus = null;
@@ -31,6 +31,15 @@ namespace LanteRa.DeviceDriver.SimpleExample
             PENDING,
             IDLE,
             INVALID
+        }
+
+        /// <summary>
+        /// OR-ed into the number given to InitCamera, so that the camera is opened by its device
+        /// ID instead of its camera ID.
+        /// </summary>
+        public enum DEVICE_ENUMERATION
+        {
+            IS_USE_DEVICE_ID = (int)uEye1.Defines.DeviceEnumeration.UseDeviceID
         }
 
         // Phontom Grab members
@@ -216,7 +225,7 @@ namespace LanteRa.DeviceDriver.SimpleExample
 
 
 
-        public ExampleDevice(int s32TempDeviceId, CCameraParameters TempCameraParameters)
+        public uEyeDevice(int s32TempDeviceId, CCameraParameters TempCameraParameters)
         {
             this.m_s32TempDeviceId = s32TempDeviceId;
             this.m_CameraParameters = TempCameraParameters;
@@ -1099,6 +1108,42 @@ namespace LanteRa.DeviceDriver.SimpleExample
             ret = m_uEye.StopLiveVideo((int)uEye.IS_WAIT_CMD.IS_WAIT);
         }
 
+        // ResetImageAcquisition
+        public void ResetImageAcquisition()
+        {
+            int ret = 0;
+
+            // Called before the acquisition implementation changes: live video is stopped and
+            // every buffer unlocked, so the next digitize starts from an idle camera.
+            ret = m_uEye.StopLiveVideo((int)uEye.IS_WAIT_CMD.IS_WAIT);
+            ret = UnlockAllBuffers();
+        }
+
+        // ForceTrigger
+        public void ForceTrigger()
+        {
+            int ret = 0;
+
+            // Software trigger, as the property page's trigger button does it: one frame is
+            // captured, and IS_WAIT returns once it is in the image memory.
+            ret = m_uEye.FreezeVideo((int)uEye.IS_WAIT_CMD.IS_WAIT);
+        }
+
+        // ForceVideoStop
+        public void ForceVideoStop()
+        {
+            int ret = 0;
+
+            // Unlike StopVideo, this does not wait for the frame in progress.
+            ret = m_uEye.StopLiveVideo((int)uEye.IS_WAIT_CMD.IS_DONT_WAIT | (int)uEye1.Defines.DeviceParameter.Force);
+        }
+
+        // DebugWriteLine
+        public void DebugWriteLine(string message)
+        {
+            uEyeDeviceDriverUtils.Utils.DebugWriteLine(message);
+        }
+
         // TestDigitize
         public int TestDigitize()
         {
@@ -1520,6 +1565,20 @@ namespace LanteRa.DeviceDriver.SimpleExample
             ret = m_uEye.Exposure((uint)uEye.IS_EXPOSURE_CMD.IS_EXPOSURE_CMD_GET_EXPOSURE, ptrExposureNew, 8);
 
             f64EXPnew = f64ExtTemp;
+        }
+
+        // GetExposure
+        public unsafe void GetExposure(uEye.IS_EXPOSURE_CMD cmd, ref double f64Exposure)
+        {
+            int ret = 0;
+            double f64ExtTemp = 0.0;
+
+            IntPtr ptrExposure = (IntPtr)(&f64ExtTemp);
+
+            // cmd selects what is read, e.g. the exposure, its minimum or its maximum.
+            ret = m_uEye.Exposure((uint)cmd, ptrExposure, 8);
+
+            f64Exposure = f64ExtTemp;
         }
 
         // SetCameraDefaultValues
