@@ -38,6 +38,8 @@ namespace LanteRa.DeviceDriver.uEyeDriver
         private static int m_s32ValidCamerasCounter;
 
         private static uEyeDevice[] m_Devices;
+        private static uEye_MessagePage[] m_MessagePages = new uEye_MessagePage[24];
+        private static Thread[] m_MessagePageThreads = new Thread[24];
         private static CCameraParameters m_CameraParameters;
         private static string m_LastErrorMessage;
         private static NcDeviceDriverError m_LastErrorCode;
@@ -154,7 +156,26 @@ namespace LanteRa.DeviceDriver.uEyeDriver
         public void DestroyMessagePage()
         {
             ThreadMessagePage.Abort();
+            ThreadMessagePage.Join();
             ThreadMessagePage = null;
+            dialog_Message_no_object = null;
+        }
+
+        /// <summary>
+        /// Waits until the page that the thread assigns to the field is built and its message loop
+        /// runs, and returns it. Nothing is waited for when the thread has ended.
+        /// </summary>
+        private static uEye_MessagePage WaitForMessageLoop(Thread threadPage, ref uEye_MessagePage dialog)
+        {
+            while (threadPage != null && threadPage.IsAlive && dialog == null)
+            {
+                Thread.Sleep(1);
+            }
+            if (threadPage != null && threadPage.IsAlive)
+            {
+                dialog.Invoke(new MethodInvoker(delegate { }));
+            }
+            return dialog;
         }
 
         public String eventHint = "";
@@ -578,6 +599,24 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             {
                 CreateMessagePage();
             }
+
+            // Each opened camera gets a message page of its own, which hands the camera's removal
+            // and reconnection to PnP_ConnectionMode under the camera's name. The page reads the
+            // camera from m_s32uEyeCamId and the shared parameters when its thread starts. Pages
+            // are built one after the other (Windows Forms under Mono measures text for them, and
+            // that may not run on two threads at once): each is waited for until its message loop
+            // runs, and so the next camera may change the fields only once the page stands.
+            if (currentDevice != null)
+            {
+                WaitForMessageLoop(ThreadMessagePage, ref dialog_Message_no_object);
+                m_s32uEyeCamId = s32TempDeviceId_NC60;
+                m_CameraParameters = currentDevice.CameraParameters;
+                m_CameraParameters.CameraInfo.strTypeName = current_model;
+                dialog_Message_object = null;
+                m_MessagePageThreads[s32TempDeviceId_NC60] = new Thread(StartMessage_Object);
+                m_MessagePageThreads[s32TempDeviceId_NC60].Start();
+                m_MessagePages[s32TempDeviceId_NC60] = WaitForMessageLoop(m_MessagePageThreads[s32TempDeviceId_NC60], ref dialog_Message_object);
+            }
             return bIsFinished;
         }
 
@@ -610,6 +649,14 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             if ((ThreadMessagePage != null) && (m_s32ValidCamerasCounter == 0))
             {
                 DestroyMessagePage();
+            }
+
+            // The camera's own message page ends with it.
+            if (m_MessagePages[s32TempDeviceId_NC60] != null)
+            {
+                m_MessagePages[s32TempDeviceId_NC60].Invoke(new MethodInvoker(m_MessagePages[s32TempDeviceId_NC60].Close));
+                m_MessagePageThreads[s32TempDeviceId_NC60].Join();
+                m_MessagePages[s32TempDeviceId_NC60] = null;
             }
 
             // The slot is cleared so that OpenDevice can hand the same index out again.
