@@ -155,7 +155,10 @@ namespace LanteRa.DeviceDriver.uEyeDriver
        
         public void DestroyMessagePage()
         {
-            ThreadMessagePage.Abort();
+            // The page's message loop is ended on its own thread rather than the thread aborted:
+            // Windows Forms under Mono does not recover from a window thread aborted inside its
+            // message loop, and with several window threads a modal page ends only this way.
+            dialog_Message_no_object.Invoke(new MethodInvoker(Application.ExitThread));
             ThreadMessagePage.Join();
             ThreadMessagePage = null;
             dialog_Message_no_object = null;
@@ -654,7 +657,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             // The camera's own message page ends with it.
             if (m_MessagePages[s32TempDeviceId_NC60] != null)
             {
-                m_MessagePages[s32TempDeviceId_NC60].Invoke(new MethodInvoker(m_MessagePages[s32TempDeviceId_NC60].Close));
+                m_MessagePages[s32TempDeviceId_NC60].Invoke(new MethodInvoker(Application.ExitThread));
                 m_MessagePageThreads[s32TempDeviceId_NC60].Join();
                 m_MessagePages[s32TempDeviceId_NC60] = null;
             }
