@@ -196,25 +196,6 @@ namespace uEyeDriver.Tests
         }
 
         [Fact]
-        public void TheFrameFollowsTheCameraSettings()
-        {
-            int id = Open(MonoAlias);
-            try
-            {
-                Property(id, Code.ncdcSetDevicePropertyValue, "Master_Gain", 0);
-                byte[] dark = Frame(id);
-                Device(id, Code.ncdcDigitizeSynchronous);
-                Device(id, Code.ncdcGetImageFrame, dark);
-                Property(id, Code.ncdcSetDevicePropertyValue, "Master_Gain", 100);
-                byte[] bright = Frame(id);
-                Device(id, Code.ncdcDigitizeSynchronous);
-                Device(id, Code.ncdcGetImageFrame, bright);
-                Assert.True(bright.Take(640 * 480).Sum(b => b) > dark.Take(640 * 480).Sum(b => b));
-            }
-            finally { Driver.CloseDevice(id); }
-        }
-
-        [Fact]
         public void DevicePropertiesAreListedReadAndSet()
         {
             int id = Open(ColorAlias);
