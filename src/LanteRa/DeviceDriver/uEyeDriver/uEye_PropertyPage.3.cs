@@ -275,6 +275,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
       Slider_Pixelclock.Value = pixelclock.index();
 
       //*** initiate pixelclock DomainUpDown
+      DomainUpDown_Pixelclock.SelectedIndex = -1;
       DomainUpDown_Pixelclock.Items.Clear();
       foreach (var clock in pixelclock.rclocks()) {
         DomainUpDown_Pixelclock.Items.Add(clock);
@@ -336,12 +337,11 @@ namespace LanteRa.DeviceDriver.uEyeDriver
         //// StaticCtrl und Trackbar werden initialisiert  
         SliderFramerate.Minimum = 0;
         SliderFramerate.Maximum = iMaxFramerateSlider;
-        NumericUpDown_Framerate.Minimum = Convert.ToDecimal(0.0);
+        NumericUpDown_Framerate.Minimum = Convert.ToDecimal(m_f64FramerateMin);
         NumericUpDown_Framerate.Maximum = Convert.ToDecimal(m_f64FramerateMax);
 
-        // These fields receive the slider bounds, that is tick counts, not the fps limits.
-        m_CameraParameters.Timing.f64MinFramerate = SliderFramerate.Minimum;
-        m_CameraParameters.Timing.f64MaxFramerate = SliderFramerate.Maximum;
+        m_CameraParameters.Timing.f64MinFramerate = m_f64FramerateMin;
+        m_CameraParameters.Timing.f64MaxFramerate = m_f64FramerateMax;
 
         // Aktuellen Wert auslesen
 				m_device.Get_uEyeObject().SetFrameRate(0x8000, ref f64ActFramerate);

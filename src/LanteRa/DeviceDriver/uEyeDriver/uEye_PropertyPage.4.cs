@@ -129,9 +129,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
         private void MasterGain_Scroll(System.Object sender, System.EventArgs e)
         {
             int Master_Gain = SliderMasterGain.Value;
-            // This clamps the stored value, not Master_Gain. Master_Gain goes into the box
-            // unclamped.
-            CheckRange(ref m_CameraParameters.ScalarProperty.s32MasterGain, EditMasterGain.Minimum, EditMasterGain.Maximum);
+            CheckRange(ref Master_Gain, EditMasterGain.Minimum, EditMasterGain.Maximum);
             EditMasterGain.Value = Master_Gain;
             UpdateMasterGain();
         }

@@ -339,7 +339,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
         private void Slider_AWB_Blue_offset_Scroll(object sender, EventArgs e)
         {
             int nBlueOffset = Slider_AWB_Blue_offset.Value;
-            CheckRange(ref m_CameraParameters.Whitebalance.s32RedOffset, NumericUpDown_AWB_Blue_offset.Minimum, NumericUpDown_AWB_Blue_offset.Maximum);
+            CheckRange(ref m_CameraParameters.Whitebalance.s32BlueOffset, NumericUpDown_AWB_Blue_offset.Minimum, NumericUpDown_AWB_Blue_offset.Maximum);
 
             NumericUpDown_AWB_Blue_offset.Value = nBlueOffset;
             UpdateWhitebalance();
