@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using LanteRa.BaseTypes.DeviceDriver;
 using LanteRa.DeviceDriver.uEyeDriver;
@@ -69,6 +70,18 @@ namespace uEyeDriver.Tests
                 Environment.SetEnvironmentVariable("UEYE_CAMERA_LIST", null);
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void CloseDoesNotWaitOnMessagePagesThatHaveEnded()
+        {
+            var driver = (uEyeDeviceDriver)Driver;
+            int id = Open(ColorAlias);
+            foreach (uEye_MessagePage page in new[] { driver.dialog_Message_no_object, driver.dialog_Message_object })
+                page.Invoke(new MethodInvoker(page.Dispose));
+            Task<bool> close = Task.Run(() => Driver.CloseDevice(id));
+            Assert.True(close.Wait(5000), "CloseDevice waits on a message page that has ended.");
+            Assert.True(close.Result, LastError());
         }
     }
 }

@@ -155,18 +155,31 @@ namespace LanteRa.DeviceDriver.uEyeDriver
        
         public void DestroyMessagePage()
         {
-            // The page's message loop is ended on its own thread rather than the thread aborted:
-            // Windows Forms under Mono does not recover from a window thread aborted inside its
-            // message loop, and with several window threads a modal page ends only this way.
-            dialog_Message_no_object.Invoke(new MethodInvoker(Application.ExitThread));
-            ThreadMessagePage.Join();
+            EndMessagePage(dialog_Message_no_object, ThreadMessagePage);
             ThreadMessagePage = null;
             dialog_Message_no_object = null;
         }
 
         /// <summary>
+        /// Ends the page's message loop on its own thread rather than aborting the thread (Windows
+        /// Forms under Mono does not recover from a window thread aborted inside its message
+        /// loop), and waits until the thread has ended. The page is disposed there, which ends its
+        /// modal loop with one quit message to that thread; Application.ExitThread would post a
+        /// second one that outlives the loop. A page whose loop has already ended (its thread ended
+        /// or ending) is not called and not waited on.
+        /// </summary>
+        private static void EndMessagePage(uEye_MessagePage page, Thread threadPage)
+        {
+            if (threadPage.IsAlive && !page.IsDisposed)
+            {
+                page.BeginInvoke(new MethodInvoker(page.Dispose));
+            }
+            threadPage.Join();
+        }
+
+        /// <summary>
         /// Waits until the page that the thread assigns to the field is built and its message loop
-        /// runs, and returns it. Nothing is waited for when the thread has ended.
+        /// runs, and returns it. The wait ends as well when the thread ends first.
         /// </summary>
         private static uEye_MessagePage WaitForMessageLoop(Thread threadPage, ref uEye_MessagePage dialog)
         {
@@ -176,7 +189,11 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             }
             if (threadPage != null && threadPage.IsAlive)
             {
-                dialog.Invoke(new MethodInvoker(delegate { }));
+                IAsyncResult running = dialog.BeginInvoke(new MethodInvoker(delegate { }));
+                while (threadPage.IsAlive && !running.IsCompleted)
+                {
+                    Thread.Sleep(1);
+                }
             }
             return dialog;
         }
@@ -657,8 +674,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             // The camera's own message page ends with it.
             if (m_MessagePages[s32TempDeviceId_NC60] != null)
             {
-                m_MessagePages[s32TempDeviceId_NC60].Invoke(new MethodInvoker(Application.ExitThread));
-                m_MessagePageThreads[s32TempDeviceId_NC60].Join();
+                EndMessagePage(m_MessagePages[s32TempDeviceId_NC60], m_MessagePageThreads[s32TempDeviceId_NC60]);
                 m_MessagePages[s32TempDeviceId_NC60] = null;
             }
 
