@@ -196,6 +196,28 @@ namespace uEyeDriver.Tests
         }
 
         [Fact]
+        public void AsynchronousStateWaitsForAFrameOfItsOwnCamera()
+        {
+            int color = Open(ColorAlias), mono = Open(MonoAlias);
+            try
+            {
+                Property(color, Code.ncdcSetDevicePropertyValue, "AcquisitionMode", "Deprecated");
+                Camera(mono).CaptureVideo((int)uEye.IS_WAIT_CMD.IS_WAIT);  // the other camera runs live
+                Camera(color).SetExternalTrigger(0x1001);                   // no trigger comes: no frame
+                Camera(color).SetTimeout(0, 10);
+                Device(color, Code.ncdcBeginDigitizeAsynchronous);
+                Assert.Equal(NcCameraDeviceDigitizeAsynchronousStateInfo.INVALID, Device(color, Code.ncdcGetDigitizeAsynchronousState));
+                Device(color, Code.ncdcAbortDigitizeAsynchronous);
+            }
+            finally
+            {
+                Property(color, Code.ncdcSetDevicePropertyValue, "AcquisitionMode", "Default");
+                Driver.CloseDevice(mono);
+                Driver.CloseDevice(color);
+            }
+        }
+
+        [Fact]
         public void DevicePropertiesAreListedReadAndSet()
         {
             int id = Open(ColorAlias);

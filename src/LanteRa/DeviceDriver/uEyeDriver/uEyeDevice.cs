@@ -117,10 +117,9 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 
             m_hFrameEvent = (IntPtr)0;
 
-            // The event is auto-reset and starts unsignaled. Because it is named, every
-            // CreateEvent with this name in the same session returns the same kernel event, so all
-            // instances share one frame signal. The handle is passed to the camera as an int.
-            m_hFrameEvent = CreateEvent(m_hFrameEvent, false, false, "KeyPad");
+            // The event is auto-reset and starts unsignaled. It is unnamed, so each instance gets
+            // its own kernel event and frame signal. The handle is passed to the camera as an int.
+            m_hFrameEvent = CreateEvent(m_hFrameEvent, false, false, null);
             ret = m_uEye.InitEvent((int)m_hFrameEvent, (int)uEye.IS_SET_EVENT.IS_SET_EVENT_FRAME);
 
             return ret;
@@ -1211,8 +1210,8 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             int curState = 0;
             // AsynchronousState returns only IMAGE_DATA_IS_VALID (0) or INVALID.
             int status = Convert.ToInt32(AsyncStatus.INVALID);
-            IntPtr pMem = Marshal.AllocCoTaskMem(3);
-            IntPtr pLast = Marshal.AllocCoTaskMem(3);
+            IntPtr pMem = IntPtr.Zero;
+            IntPtr pLast = IntPtr.Zero;
 
             bool bFrame = false;
 
@@ -1281,9 +1280,10 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             int ret = 0;
             int s32BitsPerPixelT = 0;
 
-            IntPtr pLastMemory = Marshal.AllocCoTaskMem(3);
-            IntPtr pActiveMemory = Marshal.AllocCoTaskMem(3);
-            IntPtr pMem = Marshal.AllocCoTaskMem(3);
+            IntPtr pLastMemory = IntPtr.Zero;
+            IntPtr pActiveMemory = IntPtr.Zero;
+            IntPtr pMemBlock = Marshal.AllocCoTaskMem(3);
+            IntPtr pMem = pMemBlock;
 
             byte[] bFrameData = (byte[])objImageFrame;
             m_s32Source = 0;
@@ -1396,6 +1396,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
                 }
             }
 
+            Marshal.FreeCoTaskMem(pMemBlock);
         }
 
         // GetActiveSequenceBufferID
@@ -1403,9 +1404,9 @@ namespace LanteRa.DeviceDriver.uEyeDriver
         {
             int ret = 0;
 
-            IntPtr pLast = Marshal.AllocCoTaskMem(3);
-            IntPtr pMem = Marshal.AllocCoTaskMem(3);
-            IntPtr ppcMemLast = Marshal.AllocCoTaskMem(3);
+            IntPtr pLast = IntPtr.Zero;
+            IntPtr pMem = IntPtr.Zero;
+            IntPtr ppcMemLast = IntPtr.Zero;
 
             m_s32Source = 0;
 
