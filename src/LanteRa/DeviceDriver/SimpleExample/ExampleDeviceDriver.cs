@@ -455,6 +455,7 @@ namespace LanteRa.DeviceDriver.SimpleExample
 			int DeviceId = 0;
 			int SensorId = 0;
 			int CameraId = 0;
+			m_s32TempDeviceId_uEye = 0;
 
 			//Determine the relevant uEye cameras
 			for (counter = 0; counter < m_s32NumberOfCameras -1; counter++)
@@ -547,6 +548,11 @@ namespace LanteRa.DeviceDriver.SimpleExample
 					{
 						m_eventLogAccess.AddWarning(this, GetType().Name + ": OpenDevice: " + m_LastErrorMessage);
 					}
+					uEyeCam.CloseCamera();
+					if (m_Devices[s32TempDeviceId_NC60] == uEyeCam)
+					{
+						m_Devices[s32TempDeviceId_NC60] = null;
+					}
 					uEyeCam = null;
 					bRetVal = false;
 				}
@@ -564,13 +570,21 @@ namespace LanteRa.DeviceDriver.SimpleExample
 			}
 			else
 			{
+				uEyeCam.CloseCamera();
+				if (m_Devices[s32TempDeviceId_NC60] == uEyeCam)
+				{
+					m_Devices[s32TempDeviceId_NC60] = null;
+				}
 				uEyeCam = null;
 				bRetVal = false;
 			}
 
-			// The counter is increased even when the open fails, so it counts open attempts and
+			// The counter is increased only when the open succeeds, so it counts open devices and
 			// sets which slot the next OpenDevice tries first.
-			m_s32CameraCounter = m_s32CameraCounter + 1;
+			if (bRetVal)
+			{
+				m_s32CameraCounter = m_s32CameraCounter + 1;
+			}
 
 			// The message page thread starts once, when the first live camera comes up;
 			// CloseDevice stops it when the live count falls back to zero.
