@@ -189,8 +189,8 @@ namespace LanteRa.DeviceDriver.SimpleExample
             s32Ret = this.m_device.Get_uEyeObject().SetAutoParameter(32777, ref dMin, ref dValue);
             if (s32Ret == 0)
             {
-                Int32 iMin_show = -50 + (Int32)dMin;
-                Int32 iMax_show = 50 + (Int32)dValue;
+                Int32 iMin_show = -50 + Math.Min((Int32)dMin, (Int32)dValue);
+                Int32 iMax_show = 50 + Math.Max((Int32)dMin, (Int32)dValue);
 
 
 
