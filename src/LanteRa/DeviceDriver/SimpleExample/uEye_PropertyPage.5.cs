@@ -18,7 +18,7 @@ namespace LanteRa.DeviceDriver.SimpleExample
         {
             int i = SliderMasterGain.Value;
 
-            CheckRange(ref m_CameraParameters.ScalarProperty.s32MasterGain, EditMasterGain.Minimum, EditMasterGain.Maximum);   
+            CheckRange(ref i, EditMasterGain.Minimum, EditMasterGain.Maximum);   
 
             EditMasterGain.Value = i;
 
