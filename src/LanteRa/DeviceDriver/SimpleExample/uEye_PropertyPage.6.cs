@@ -292,15 +292,16 @@ namespace LanteRa.DeviceDriver.SimpleExample
                 m_s32VertikalSubsamplingNewFactor = currentVertikalSubsamplingFactor;
             }
 
-            // Maps the old region into the coordinates of the new factor, then rounds down to a
-            // multiple of the position increment. Example: width 1000, current factor 1, new
+            // Maps the old region into the coordinates of the new factor, then rounds X and Y down
+            // to a multiple of the position increment and width and height down to a multiple of
+            // the size increment. Example: width 1000, current factor 1, new
             // factor 3, increment 4 gives 1000*1/3 = 333, 333/4 = 83, 83*4 = 332. The
             // multiplication comes first so that integer division does not lose the old factor's
             // precision.
             rectAOI.s32X = (rectOldAOI.s32X * m_s32HorizontalSubsamplingCurrentFactor / m_s32HorizontalSubsamplingNewFactor / m_s32IncPosX) * m_s32IncPosX;
             rectAOI.s32Y = (rectOldAOI.s32Y * m_s32VertikalSubsamplingCurrentFactor / m_s32VertikalSubsamplingNewFactor / m_s32IncPosY) * m_s32IncPosY;
-            rectAOI.s32Width = (rectOldAOI.s32Width * m_s32HorizontalSubsamplingCurrentFactor / m_s32HorizontalSubsamplingNewFactor / m_s32IncPosX) * m_s32IncPosX;
-            rectAOI.s32Height = (rectOldAOI.s32Height * m_s32VertikalSubsamplingCurrentFactor / m_s32VertikalSubsamplingNewFactor / m_s32IncPosY) * m_s32IncPosY;
+            rectAOI.s32Width = (rectOldAOI.s32Width * m_s32HorizontalSubsamplingCurrentFactor / m_s32HorizontalSubsamplingNewFactor / m_s32IncSizeX) * m_s32IncSizeX;
+            rectAOI.s32Height = (rectOldAOI.s32Height * m_s32VertikalSubsamplingCurrentFactor / m_s32VertikalSubsamplingNewFactor / m_s32IncSizeY) * m_s32IncSizeY;
         }
         /***************************************************************************
         Vertical Subsampling
