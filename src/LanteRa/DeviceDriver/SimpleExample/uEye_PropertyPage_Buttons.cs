@@ -589,11 +589,12 @@ namespace LanteRa.DeviceDriver.SimpleExample
           m_s32Ret = m_device.Get_uEyeObject().Exposure((uint)uEye.Defines.Exposure.Cmd.Get_Exposure_Range_Max, param_Exp, 8);
           m_s32Ret = m_device.Get_uEyeObject().Exposure((uint)uEye.Defines.Exposure.Cmd.Get_Exposure_Range_Min, param_Exp_min, 8);
           m_s32Ret = m_device.Get_uEyeObject().Exposure((uint)uEye.Defines.Exposure.Cmd.Get_Exposure_Range_Inc, param_Exp_inc, 8);
+          val = dExposureTimeNew;
 
           int s32TriggerMode = m_device.Get_uEyeObject().SetExternalTrigger((int)uEye.Defines.SetTrigger.Get_External_Trigger);
           // Only the sensor PelriMex 128 to 153 in a trigger mode other than off get the
           // frame-period exposure below, and only while long-time exposure is unchecked. Any other
-          // case keeps val, which holds the range minimum read just above.
+          // case keeps val, which holds the range maximum read just above.
           if (128 <= m_sensorInfo.SensorID && m_sensorInfo.SensorID <= 153 &&
               s32TriggerMode != (int)uEye.Defines.SetTrigger.Off)
       	  {
@@ -643,9 +644,7 @@ namespace LanteRa.DeviceDriver.SimpleExample
         CheckRange(ref m_f64ExposureValue, NumericUpDown_Exposure.Minimum, NumericUpDown_Exposure.Maximum);
         NumericUpDown_Exposure.Value = (Decimal)m_f64ExposureValue;
 
-        // Stores the slider position, not the exposure time in ms. The failure branch below reads
-        // this field back as a slider position.
-        m_CameraParameters.Timing.f64Exposure = SliderExposureTime.Value;
+        m_CameraParameters.Timing.f64Exposure = m_f64ExposureValue;
 
       	Update_ExposureTime();
       }
