@@ -482,8 +482,8 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             // the value, for example 100*2/1 = 200.
             rectAOI.s32X = rectOldAOI.s32X * m_s32HorizontalSubsamplingCurrentFactor / m_s32HorizontalSubsamplingNewFactor / m_s32IncPosX * m_s32IncPosX;
             rectAOI.s32Y = rectOldAOI.s32Y * m_s32VertikalSubsamplingCurrentFactor / m_s32VertikalSubsamplingNewFactor / m_s32IncPosY * m_s32IncPosY;
-            rectAOI.s32Width = rectOldAOI.s32Width * m_s32HorizontalSubsamplingCurrentFactor / m_s32HorizontalSubsamplingNewFactor / m_s32IncPosX * m_s32IncPosX;
-            rectAOI.s32Height = rectOldAOI.s32Height * m_s32VertikalSubsamplingCurrentFactor / m_s32VertikalSubsamplingNewFactor / m_s32IncPosY * m_s32IncPosY;
+            rectAOI.s32Width = rectOldAOI.s32Width * m_s32HorizontalSubsamplingCurrentFactor / m_s32HorizontalSubsamplingNewFactor / m_s32IncSizeX * m_s32IncSizeX;
+            rectAOI.s32Height = rectOldAOI.s32Height * m_s32VertikalSubsamplingCurrentFactor / m_s32VertikalSubsamplingNewFactor / m_s32IncSizeY * m_s32IncSizeY;
         }
 
         /// <summary>
