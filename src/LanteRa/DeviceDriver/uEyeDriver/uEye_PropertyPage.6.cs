@@ -856,7 +856,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 				CheckRange(ref m_f64ExposureValue, NumericUpDown_Exposure.Minimum, NumericUpDown_Exposure.Maximum);
 				NumericUpDown_Exposure.Value = Convert.ToDecimal(m_f64ExposureValue);
 
-				m_CameraParameters.Timing.f64Exposure = SliderExposureTime.Value;
+				m_CameraParameters.Timing.f64Exposure = m_f64ExposureValue;
 				Update_ExposureTime();
 			}
 			else
