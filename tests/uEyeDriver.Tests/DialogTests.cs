@@ -479,6 +479,10 @@ namespace uEyeDriver.Tests
                 Assert.Equal(new decimal[] { 0, 6, 60 }, new[] { "EditRedGain", "EditGreenGain", "EditBlueGain" }.Select(page.Value));
             });
             Assert.Equal(new double[] { -10, 50, 60, 0 }, Settings(xml, "s32RedOffset", "s32BlueOffset", "s32MaximumGain", "u32Mode"));
+
+            PropertyPage(ColorAlias, (id, page) =>             // offsets more than 50 apart
+                Assert.Equal(new decimal[] { 40, -20 }, new[] { "NumericUpDown_AWB_Red_offset", "NumericUpDown_AWB_Blue_offset" }.Select(page.Value)),
+                camera => { double f64Red = 40, f64Blue = -20; camera.SetAutoParameter(0x8008, ref f64Red, ref f64Blue); });
         }
 
         [Fact]

@@ -377,8 +377,8 @@ namespace LanteRa.DeviceDriver.uEyeDriver
         // The offset range is widened by 50 on each side of the returned pair. Example: -10 and 10
         // give a range of -60..60. The red control shows dblMin and the blue control shows dblMax,
         // and both fall inside that range.
-        int s32Min = -50 + (int)dblMin;
-        int s32Max = 50 + (int)dblMax;
+        int s32Min = -50 + (int)Math.Min(dblMin, dblMax);
+        int s32Max = 50 + (int)Math.Max(dblMin, dblMax);
 
         Label_AWB_Red_offset_min.Text = Convert.ToString(s32Min);
         Label_AWB_Red_offset_max.Text = Convert.ToString(s32Max);
