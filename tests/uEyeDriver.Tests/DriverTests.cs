@@ -102,6 +102,8 @@ namespace uEyeDriver.Tests
             Assert.Equal(1280, Device(opened, Code.ncdcGetFrameSizeX));
             Driver.CloseDevice(opened);
 
+            for (int attempt = 0; attempt < 24; attempt++)          // as many as the device table holds
+                Assert.False(Driver.OpenDevice("No_Such_Camera_3", out id));
             int again = Open(MonoAlias);
             Assert.Equal(640, Device(again, Code.ncdcGetFrameSizeX));
             Driver.CloseDevice(again);

@@ -578,6 +578,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
                     {
                         m_eventLogAccess.AddWarning(this, GetType().Name + ": OpenDevice: " + LastErrorMessage);
                     }
+                    currentDevice.CloseCamera();
                     currentDevice = null;
                     m_Devices[s32TempDeviceId_NC60] = null;
                     bIsFinished = false;
@@ -610,8 +611,11 @@ namespace LanteRa.DeviceDriver.uEyeDriver
    
             }
 
-            // The counter advances on every call, whether or not the camera opened.
-            m_s32CameraCounter += 1;
+            // The counter advances only when the camera opened, so it counts open devices.
+            if (bIsFinished)
+            {
+                m_s32CameraCounter += 1;
+            }
 
             // The message page is created once, when the first camera opens successfully.
             // CloseDevice destroys it when the valid count falls back to zero.
