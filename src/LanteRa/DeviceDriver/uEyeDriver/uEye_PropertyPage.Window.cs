@@ -52,46 +52,46 @@ namespace LanteRa.DeviceDriver.uEyeDriver
         /// </summary>
         public void CheckRange(ref int s32Value, object objMinimum, object objMaximum)
         {
-            int num = Convert.ToInt32(objMinimum);
-            int num2 = Convert.ToInt32(objMaximum);
-            if (s32Value <= num)
+            int s32Minimum = Convert.ToInt32(objMinimum);
+            int s32Maximum = Convert.ToInt32(objMaximum);
+            if (s32Value <= s32Minimum)
             {
-                s32Value = num;
+                s32Value = s32Minimum;
             }
-            if (s32Value >= num2)
+            if (s32Value >= s32Maximum)
             {
-                s32Value = num2;
+                s32Value = s32Maximum;
             }
         }
 
         /// <summary>
         /// A negative bound makes the conversion throw.
         /// </summary>
-        public void CheckRange(ref uint s32Value, object objMinimum, object objMaximum)
+        public void CheckRange(ref uint u32Value, object objMinimum, object objMaximum)
         {
-            uint num = Convert.ToUInt32(objMinimum);
-            uint num2 = Convert.ToUInt32(objMaximum);
-            if (s32Value <= num)
+            uint u32Minimum = Convert.ToUInt32(objMinimum);
+            uint u32Maximum = Convert.ToUInt32(objMaximum);
+            if (u32Value <= u32Minimum)
             {
-                s32Value = num;
+                u32Value = u32Minimum;
             }
-            if (s32Value >= num2)
+            if (u32Value >= u32Maximum)
             {
-                s32Value = num2;
+                u32Value = u32Maximum;
             }
         }
 
         public void CheckRange(ref double f64Value, object objMinimum, object objMaximum)
         {
-            double num = Convert.ToDouble(objMinimum);
-            double num2 = Convert.ToDouble(objMaximum);
-            if (f64Value <= num)
+            double f64Minimum = Convert.ToDouble(objMinimum);
+            double f64Maximum = Convert.ToDouble(objMaximum);
+            if (f64Value <= f64Minimum)
             {
-                f64Value = num;
+                f64Value = f64Minimum;
             }
-            if (f64Value >= num2)
+            if (f64Value >= f64Maximum)
             {
-                f64Value = num2;
+                f64Value = f64Maximum;
             }
         }
 
