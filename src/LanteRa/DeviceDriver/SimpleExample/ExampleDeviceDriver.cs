@@ -205,8 +205,8 @@ namespace LanteRa.DeviceDriver.SimpleExample
 					identifier = NcDeviceDriverPnPEventIdentifier.CONNECTION_INIT;
 					eventHint = EventTypeName + ": NEW_DEVICE";
 					deviceAlias = EventTypeName;
-					ConnectionState.PnPEventInProgress((object)this, this.eventHint, this.affectedDevicesAlias);
-					ConnectionState.PnPEventProcessed((object)this, this.identifier, this.deviceAlias);
+					ConnectionState.PnPEventInProgress(this, this.eventHint, this.affectedDevicesAlias);
+					ConnectionState.PnPEventProcessed(this, this.identifier, this.deviceAlias);
 					break;
 
 				// Reconnected
@@ -214,8 +214,8 @@ namespace LanteRa.DeviceDriver.SimpleExample
 					identifier = NcDeviceDriverPnPEventIdentifier.CONNECTION_INIT;
 					eventHint = EventTypeName + ": RECONNECTED_DEVICE";
 					deviceAlias = EventTypeName;
-					ConnectionState.PnPEventInProgress((object)this, this.eventHint, this.affectedDevicesAlias);
-					ConnectionState.PnPEventProcessed((object)this, this.identifier, this.deviceAlias);
+					ConnectionState.PnPEventInProgress(this, this.eventHint, this.affectedDevicesAlias);
+					ConnectionState.PnPEventProcessed(this, this.identifier, this.deviceAlias);
 					break;
 
 				// Preparation of the removal
@@ -223,7 +223,7 @@ namespace LanteRa.DeviceDriver.SimpleExample
 					identifier = NcDeviceDriverPnPEventIdentifier.CONNECTION_PENDING;
 					eventHint = EventTypeName + ": REMOVAL_DEVICE";
 					deviceAlias = EventTypeName;
-					ConnectionState.PnPEventInProgress((object)this, this.eventHint, this.affectedDevicesAlias);
+					ConnectionState.PnPEventInProgress(this, this.eventHint, this.affectedDevicesAlias);
 					break;
 
 				// Removed
@@ -231,7 +231,7 @@ namespace LanteRa.DeviceDriver.SimpleExample
 					identifier = NcDeviceDriverPnPEventIdentifier.CONNECTION_PENDING;
 					eventHint = EventTypeName + ": REMOVED_DEVICE";
 					deviceAlias = EventTypeName;
-					ConnectionState.PnPEventInProgress((object)this, this.eventHint, this.affectedDevicesAlias);
+					ConnectionState.PnPEventInProgress(this, this.eventHint, this.affectedDevicesAlias);
 					break;
 			}
 		}
@@ -246,7 +246,7 @@ namespace LanteRa.DeviceDriver.SimpleExample
 			m_LastErrorCode = NcDeviceDriverError.NC_NO_ERROR;
 			m_LastErrorMessage = String.Empty;
 
-			if (null != (object)m_eventLogAccess)
+			if (null != m_eventLogAccess)
 			{
 				m_eventLogAccess.AddDebugMessage(this, this.GetType().Name + ": ControlDriver called with selection code '" + selCode.ToString() + "'.");
 			}
@@ -314,14 +314,14 @@ namespace LanteRa.DeviceDriver.SimpleExample
 				default:
 					m_LastErrorCode = NcDeviceDriverError.DRV_ERR_NOT_SUPPORTED;
 					m_LastErrorMessage = "ControlDriver doesn't support the selection code \"" + selCode.ToString() + "\".";
-					if (null != (object)m_eventLogAccess)
+					if (null != m_eventLogAccess)
 					{
 						m_eventLogAccess.AddWarning(this, this.GetType().Name + ": " + m_LastErrorMessage);
 					}
 					break;
 			}
 
-			if (null != (object)m_eventLogAccess && NcDeviceDriverError.NC_NO_ERROR == m_LastErrorCode)
+			if (null != m_eventLogAccess && NcDeviceDriverError.NC_NO_ERROR == m_LastErrorCode)
 			{
 				m_eventLogAccess.AddDebugMessage(this, this.GetType().Name + ": ControlDriver executed successfully with selection code '" + selCode.ToString() + "'.");
 			}
@@ -438,7 +438,7 @@ namespace LanteRa.DeviceDriver.SimpleExample
 			{
 				m_LastErrorCode = NcDeviceDriverError.DRV_ERR_RESOURCES_NOT_AVAILABLE;
 				m_LastErrorMessage = "The device with the alias \"" + alias + "\" is unavailable.";
-				if (null != (object)m_eventLogAccess)
+				if (null != m_eventLogAccess)
 				{
 					m_eventLogAccess.AddWarning(this, GetType().Name + ": OpenDevice: " + m_LastErrorMessage);
 				}
@@ -544,7 +544,7 @@ namespace LanteRa.DeviceDriver.SimpleExample
 					// An error occurred, forget this except handle
 					m_LastErrorCode = NcDeviceDriverError.DRV_ERR_RESOURCES_NOT_AVAILABLE;
 					m_LastErrorMessage = "Device not available.";
-					if (null != (object)m_eventLogAccess)
+					if (null != m_eventLogAccess)
 					{
 						m_eventLogAccess.AddWarning(this, GetType().Name + ": OpenDevice: " + m_LastErrorMessage);
 					}
@@ -655,7 +655,7 @@ namespace LanteRa.DeviceDriver.SimpleExample
 			m_LastErrorCode = NcDeviceDriverError.NC_NO_ERROR;
 			m_LastErrorMessage = String.Empty;
 
-			if (null != (object)m_eventLogAccess)
+			if (null != m_eventLogAccess)
 			{
 				m_eventLogAccess.AddDebugMessage(this, GetType().Name + ": ControlDevice called with selection code '" + selCode.ToString() + "'.");
 			}
@@ -1016,7 +1016,7 @@ namespace LanteRa.DeviceDriver.SimpleExample
 				m_LastErrorMessage = ex.Message;
 			}
 
-			if (null != (object)m_eventLogAccess)
+			if (null != m_eventLogAccess)
 			{
 				if (NcDeviceDriverError.NC_NO_ERROR == m_LastErrorCode)
 				{
@@ -1037,7 +1037,7 @@ namespace LanteRa.DeviceDriver.SimpleExample
 			LastError = m_LastErrorCode;
 			strErrorMessage = m_LastErrorMessage;
 
-			if (null != (object)m_eventLogAccess)
+			if (null != m_eventLogAccess)
 			{
 				m_eventLogAccess.AddDebugMessage(this, GetType().Name + ": GetLastError executed successfully.");
 			}
