@@ -60,9 +60,9 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 				m_s32IncPosY = 1;
 
 			// Ausgangsbinning merken
-			m_s32HorizontalBinningCurrentFactor = m_device.Get_uEyeObject().SetBinning(32772);
+			m_s32HorizontalBinningCurrentFactor = m_device.Get_uEyeObject().SetBinning((int)uEye.IS_GET_CMD.IS_GET_BINNING_FACTOR_HORIZONTAL);
 			// Ausgangsbinning merken
-			m_s32VertikalBinningCurrentFactor = m_device.Get_uEyeObject().SetBinning(32776);
+			m_s32VertikalBinningCurrentFactor = m_device.Get_uEyeObject().SetBinning((int)uEye.IS_GET_CMD.IS_GET_BINNING_FACTOR_VERTICAL);
 
 			// Einstellungen filtern
 			if (String.Compare(ComboVerticalBinning.Text, "1x") == 0)
@@ -801,7 +801,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 					m_s32Ret = m_device.Get_uEyeObject().Exposure(5u, pInc, 8);
 
 					// Check for external shutter and calculate matching exposure from the framerate
-					int ret = m_device.Get_uEyeObject().SetExternalTrigger(32768);
+					int ret = m_device.Get_uEyeObject().SetExternalTrigger((int)uEye.IS_GET_CMD.IS_GET_EXTERNALTRIGGER);
 					// The frame-period cap only applies to sensor IDs 128..153 when this
 					// SetExternalTrigger query returns nonzero. It is also skipped when long-time
 					// exposure is checked or the returned rate is not positive.
@@ -809,7 +809,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 						(ret != 0))
 					{
 						double f64Framerate = 0.0;
-						m_s32Ret = m_device.Get_uEyeObject().SetFrameRate(32768.0, ref f64Framerate);
+						m_s32Ret = m_device.Get_uEyeObject().SetFrameRate((double)uEye.IS_GET_CMD.IS_GET_FRAMERATE, ref f64Framerate);
 
 						if ((m_s32Ret == 0) && (CheckBox_LongTimeExposure.Checked == false) && (f64Framerate > 0.0))
 						{

@@ -359,7 +359,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             int s32Bl_Mode = 0;
 
             // query the current gamma and write it back to test support
-            s32Gamma = m_device.Get_uEyeObject().SetGamma(0x8000);
+            s32Gamma = m_device.Get_uEyeObject().SetGamma((int)uEye.IS_GET_CMD.IS_GET_GAMMA);
             m_s32Ret = m_device.Get_uEyeObject().SetGamma(s32Gamma);
             // A return of 155 from the write-back is the only result that turns the gamma checkbox
             // off. Any other code, including a failure, leaves it on.

@@ -68,8 +68,8 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             if (m_s32IncPosX == 0) m_s32IncPosX = 1;
 
             // read current subsampling factors
-            m_s32HorizontalSubsamplingCurrentFactor = m_device.Get_uEyeObject().SetSubSampling(32772);
-            m_s32VertikalSubsamplingCurrentFactor = m_device.Get_uEyeObject().SetSubSampling(32776);
+            m_s32HorizontalSubsamplingCurrentFactor = m_device.Get_uEyeObject().SetSubSampling((int)uEye.IS_GET_CMD.IS_GET_SUBSAMPLING_FACTOR_HORIZONTAL);
+            m_s32VertikalSubsamplingCurrentFactor = m_device.Get_uEyeObject().SetSubSampling((int)uEye.IS_GET_CMD.IS_GET_SUBSAMPLING_FACTOR_VERTICAL);
 
             // get new subsampling factor
             if (String.Compare(ComboHorizontalSubsampling.Text, "1x") == 0)
@@ -292,8 +292,8 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             if (m_s32IncPosY == 0) m_s32IncPosY = 1;
 
             // read current subsampling factors
-            m_s32HorizontalSubsamplingCurrentFactor = m_device.Get_uEyeObject().SetSubSampling(32772);
-            m_s32VertikalSubsamplingCurrentFactor = m_device.Get_uEyeObject().SetSubSampling(32776);
+            m_s32HorizontalSubsamplingCurrentFactor = m_device.Get_uEyeObject().SetSubSampling((int)uEye.IS_GET_CMD.IS_GET_SUBSAMPLING_FACTOR_HORIZONTAL);
+            m_s32VertikalSubsamplingCurrentFactor = m_device.Get_uEyeObject().SetSubSampling((int)uEye.IS_GET_CMD.IS_GET_SUBSAMPLING_FACTOR_VERTICAL);
 
             // get new subsampling factor
             if (String.Compare(ComboVertikalSubsampling.Text, "1x") == 0)
@@ -468,8 +468,8 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             m_s32Ret = m_device.Get_uEyeObject().SetSubSampling(m_s32SubSampHoriz | m_s32SubSampVert);
 
             // get new subsampling factor
-            s32Subsampling_Horizontal = m_device.Get_uEyeObject().SetSubSampling(32772);
-            s32Subsampling_Vertikal = m_device.Get_uEyeObject().SetSubSampling(32776);
+            s32Subsampling_Horizontal = m_device.Get_uEyeObject().SetSubSampling((int)uEye.IS_GET_CMD.IS_GET_SUBSAMPLING_FACTOR_HORIZONTAL);
+            s32Subsampling_Vertikal = m_device.Get_uEyeObject().SetSubSampling((int)uEye.IS_GET_CMD.IS_GET_SUBSAMPLING_FACTOR_VERTICAL);
 
             // test new subsampling factor
             if (s32Subsampling_Horizontal == s32Subsampling_Vertikal)
@@ -539,8 +539,8 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             if (m_s32IncPosX == 0) m_s32IncPosX = 1;
 
             // read current binning factors
-            m_s32HorizontalBinningCurrentFactor = m_device.Get_uEyeObject().SetBinning(32772);
-            m_s32VertikalBinningCurrentFactor = m_device.Get_uEyeObject().SetBinning(32776);
+            m_s32HorizontalBinningCurrentFactor = m_device.Get_uEyeObject().SetBinning((int)uEye.IS_GET_CMD.IS_GET_BINNING_FACTOR_HORIZONTAL);
+            m_s32VertikalBinningCurrentFactor = m_device.Get_uEyeObject().SetBinning((int)uEye.IS_GET_CMD.IS_GET_BINNING_FACTOR_VERTICAL);
 
             // get new binning factor
             if (String.Compare(ComboHorizontalBinning.Text, "1x") == 0)
@@ -710,8 +710,8 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             m_s32Ret = m_device.Get_uEyeObject().SetBinning(m_s32BinningHoriz | m_s32BinningVert);
 
             // get new binning factor
-            s32Binning_Horizontal = m_device.Get_uEyeObject().SetBinning(32772);
-            s32Binning_Vertikal = m_device.Get_uEyeObject().SetBinning(32776);
+            s32Binning_Horizontal = m_device.Get_uEyeObject().SetBinning((int)uEye.IS_GET_CMD.IS_GET_BINNING_FACTOR_HORIZONTAL);
+            s32Binning_Vertikal = m_device.Get_uEyeObject().SetBinning((int)uEye.IS_GET_CMD.IS_GET_BINNING_FACTOR_VERTICAL);
 
             // test new binning factor
             if (s32Binning_Horizontal == s32Binning_Vertikal)

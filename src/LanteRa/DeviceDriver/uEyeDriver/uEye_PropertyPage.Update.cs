@@ -16,11 +16,11 @@ namespace LanteRa.DeviceDriver.uEyeDriver
         // Initialisiert die Colormode Radio Buttons mit den aktuellen Einstellung
 		private void Update_ColorMode()
 		{
-			// The camera's answer to the 0x8000 query is read back and mirrored both into the
+			// The camera's answer to the IS_GET_COLOR_MODE query is read back and mirrored both into the
 			// radio buttons and into m_CameraParameters. A value not listed in the switch leaves
 			// both untouched, so the previous selection and s32ColorMode stay as they were.
 			int uiColorMode = 0;
-			uiColorMode = m_device.Get_uEyeObject().SetColorMode(0x8000);
+			uiColorMode = m_device.Get_uEyeObject().SetColorMode((int)uEye.IS_GET_CMD.IS_GET_COLOR_MODE);
       switch (uiColorMode) 
       {
 			  // RGB24 packed
@@ -123,7 +123,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
           EnableGainControlUIRed();
 
           // Get current hw gain for red
-          s32Red = m_device.Get_uEyeObject().SetHardwareGain(0x8001, -1, -1, -1);
+          s32Red = m_device.Get_uEyeObject().SetHardwareGain((int)uEye.IS_GET_CMD.IS_GET_RED_GAIN, -1, -1, -1);
           SliderRedGain.Minimum = 0;
           SliderRedGain.Maximum = 100;
           // The camera value is clamped before assignment because a TrackBar or NumericUpDown
@@ -160,7 +160,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
           EnableGainControlUIGreen();
 
           // Get current hw gain for green
-          s32Green = m_device.Get_uEyeObject().SetHardwareGain(0x8002, -1, -1, -1);
+          s32Green = m_device.Get_uEyeObject().SetHardwareGain((int)uEye.IS_GET_CMD.IS_GET_GREEN_GAIN, -1, -1, -1);
           SliderGreenGain.Minimum = 0;
           SliderGreenGain.Maximum = 100;
           CheckRange(ref s32Green, SliderGreenGain.Minimum, SliderGreenGain.Maximum);
@@ -192,7 +192,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
           EnableGainControlUIBlue();
 
           // Get current hw gain for blue
-          s32Blue = m_device.Get_uEyeObject().SetHardwareGain(0x8003, -1, -1, -1);
+          s32Blue = m_device.Get_uEyeObject().SetHardwareGain((int)uEye.IS_GET_CMD.IS_GET_BLUE_GAIN, -1, -1, -1);
           SliderBlueGain.Minimum = 0;
           SliderBlueGain.Maximum = 100;
           CheckRange(ref s32Blue, SliderBlueGain.Minimum, SliderBlueGain.Maximum);
@@ -227,7 +227,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
           EditMasterGain.Enabled = true;
 
           // Get current hw gain for maseter
-				  s32Master = m_device.Get_uEyeObject().SetHardwareGain(0x8000, -1, -1, -1);
+				  s32Master = m_device.Get_uEyeObject().SetHardwareGain((int)uEye.IS_GET_CMD.IS_GET_MASTER_GAIN, -1, -1, -1);
           // Survey innitial value und set limits for StaticCtrl 
           SliderMasterGain.Minimum = 0;
           SliderMasterGain.Maximum = 100;
@@ -344,7 +344,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
         m_CameraParameters.Timing.f64MaxFramerate = m_f64FramerateMax;
 
         // Aktuellen Wert auslesen
-				m_device.Get_uEyeObject().SetFrameRate(0x8000, ref f64ActFramerate);
+				m_device.Get_uEyeObject().SetFrameRate((double)uEye.IS_GET_CMD.IS_GET_FRAMERATE, ref f64ActFramerate);
         
         // The current rate is mapped with the same two-interval tick and clamped. Rounding or
         // truncation can otherwise push it past Maximum.
@@ -381,7 +381,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
       IntPtr IpExposureActValue = (IntPtr)(&f64ExposureActValue);
 
       // The trigger state read here takes part in deciding whether long exposure may be offered.
-      int IsExternTrigger = m_device.Get_uEyeObject().SetExternalTrigger(0x8000);
+      int IsExternTrigger = m_device.Get_uEyeObject().SetExternalTrigger((int)uEye.IS_GET_CMD.IS_GET_EXTERNALTRIGGER);
 
 
       if (m_device.IsLongExposureSupported())
@@ -421,7 +421,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
         m_s32Ret = m_device.Get_uEyeObject().Exposure(4, IpExposureMax, 8);
         m_s32Ret = m_device.Get_uEyeObject().Exposure(5, IpExposureIncrement, 8);
 
-        int IsExternTrigger2 = m_device.Get_uEyeObject().SetExternalTrigger(0x8000);
+        int IsExternTrigger2 = m_device.Get_uEyeObject().SetExternalTrigger((int)uEye.IS_GET_CMD.IS_GET_EXTERNALTRIGGER);
 
         // For sensors with multiple frame exposure, exposure time is multiplied by inner frame rate.
         // The total frame time is therefore higher than the exposure time. Therefore, the maximum possible exposure time is limited by frame time-exposure.
@@ -429,7 +429,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
         if (((m_sensorInfo.SensorID >= 128) && (m_sensorInfo.SensorID <= 153)) && (IsExternTrigger2 != 0))
         {
           double f64FrameInnerRate = 0;
-					m_s32Ret = m_device.Get_uEyeObject().SetFrameRate(0x8000, ref f64FrameInnerRate);
+					m_s32Ret = m_device.Get_uEyeObject().SetFrameRate((double)uEye.IS_GET_CMD.IS_GET_FRAMERATE, ref f64FrameInnerRate);
           if (m_s32Ret == 0)
           {
             if ((!CheckBox_LongTimeExposure.Checked) && (f64FrameInnerRate > 0.0))
@@ -525,10 +525,10 @@ namespace LanteRa.DeviceDriver.uEyeDriver
     private void Update_TimeoutAndTrigger()
     {
       // Triggerdelay
-      SliderTriggerdelay.Minimum = m_device.Get_uEyeObject().SetTriggerDelay(0x8001);
-      SliderTriggerdelay.Maximum = m_device.Get_uEyeObject().SetTriggerDelay(0x8002);
+      SliderTriggerdelay.Minimum = m_device.Get_uEyeObject().SetTriggerDelay((int)uEye.IS_GET_CMD.IS_GET_MIN_TRIGGER_DELAY);
+      SliderTriggerdelay.Maximum = m_device.Get_uEyeObject().SetTriggerDelay((int)uEye.IS_GET_CMD.IS_GET_MAX_TRIGGER_DELAY);
       int s32TriggerDelay = 0;
-      s32TriggerDelay = m_device.Get_uEyeObject().SetTriggerDelay(0x8000);
+      s32TriggerDelay = m_device.Get_uEyeObject().SetTriggerDelay((int)uEye.IS_GET_CMD.IS_GET_TRIGGER_DELAY);
       CheckRange(ref s32TriggerDelay, SliderTriggerdelay.Minimum, SliderTriggerdelay.Maximum);
       SliderTriggerdelay.Value = s32TriggerDelay;
       // The edit box is clamped separately because its bounds are not taken from the camera.
@@ -570,7 +570,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
     {
       int temp = 0;
       // horizontale Subsampling setzen
-      temp = m_device.Get_uEyeObject().SetSubSampling(0x8000);
+      temp = m_device.Get_uEyeObject().SetSubSampling((int)uEye.IS_GET_CMD.IS_GET_SUBSAMPLING);
       // Each direction checks its flag bits in a fixed order, and the first set bit wins. If no
       // listed bit is set, the result is 1x.
       if ((temp & 2) != 0)
@@ -661,7 +661,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
       int temp = 0;
 
       // horizontales und vertikales Binning setzen
-      temp = m_device.Get_uEyeObject().SetBinning(0x8000);
+      temp = m_device.Get_uEyeObject().SetBinning((int)uEye.IS_GET_CMD.IS_GET_BINNING);
 
       // Binningmodus auslesen
       m_CameraParameters.Size.s32Binning_Mode = temp;
@@ -799,7 +799,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
         LblBlacklevelOffsetMax.Text = Convert.ToString(SliderBlacklevelOffset.Maximum);
       }
       // Gamma
-      int nGamma = m_device.Get_uEyeObject().SetGamma(0x8000);
+      int nGamma = m_device.Get_uEyeObject().SetGamma((int)uEye.IS_GET_CMD.IS_GET_GAMMA);
       // Gamma is kept within 100..220. The camera value is clamped before it is shown and before
       // it is stored.
       SliderGamma.Minimum = 100;

@@ -84,9 +84,9 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 
                 double dblEnableAWB = 0;
                 double dblReserved = 0;
-                // Turns off the 34820 enable first, then the mode-5 enable and the type, so
-                // neither auto mechanism stays on after "Off".
-                m_s32Ret =  m_device.Get_uEyeObject().SetAutoParameter(34820, ref dblEnableAWB, ref dblReserved); // enable/disable auto white balance
+                // Turns off the IS_SET_ENABLE_AUTO_WHITEBALANCE enable first, then the mode-5
+                // enable and the type, so neither auto mechanism stays on after "Off".
+                m_s32Ret =  m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_SET_ENABLE_AUTO_WHITEBALANCE, ref dblEnableAWB, ref dblReserved); // enable/disable auto white balance
 
                 mode = 0; // disable
                 var p_mode = new IntPtr(&mode);
@@ -111,8 +111,8 @@ namespace LanteRa.DeviceDriver.uEyeDriver
                 AutoGreyWorldTools(true);
 
                 // Grey world first clears the mode-5 enable, then sets the type, and only then
-                // turns on 34820. The Kelvin branch does the reverse. Each branch switches the
-                // other enable off before turning its own on.
+                // turns on IS_SET_ENABLE_AUTO_WHITEBALANCE. The Kelvin branch does the reverse.
+                // Each branch switches the other enable off before turning its own on.
                 mode = 0; // disable
                 var p_mode = new IntPtr(&mode);
                 m_s32Ret = m_device.Get_uEyeObject().AutoParameter(5, p_mode, 4); // set enable
@@ -123,10 +123,10 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 
                 double dblEnableAWB = 1;
                 double dblReserved = 0;
-                m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(34820, ref dblEnableAWB, ref dblReserved); // enable/disable auto white balance
+                m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_SET_ENABLE_AUTO_WHITEBALANCE, ref dblEnableAWB, ref dblReserved); // enable/disable auto white balance
 
-                // m_s32Ret holds only the latest call's result, so this check covers the 34820
-                // enable alone.
+                // m_s32Ret holds only the latest call's result, so this check covers the
+                // IS_SET_ENABLE_AUTO_WHITEBALANCE enable alone.
                 if (m_s32Ret != 0) {
                     listBoxErrorState.Items.Add("Error: Can´t set AutoParmeter: enable AWB Grey World");
                     AutoGreyWorldTools(false);
@@ -153,7 +153,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 
                 double dblEnableAWB = 0;
                 double dblReserved = 0;
-                m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(34820, ref dblEnableAWB, ref dblReserved); // enable/disable auto white balance
+                m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_SET_ENABLE_AUTO_WHITEBALANCE, ref dblEnableAWB, ref dblReserved); // enable/disable auto white balance
 
                 type = 2; // white balance type kelvin
                 var p_type = new IntPtr(&type);
@@ -253,7 +253,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             // dblEnableAWB starts at 1 only to enter the loop. Each call writes the run-once state
             // back through the ref parameter, and polling ends when it reads 0 or the call fails.
             while (dblEnableAWB > 0) {
-                m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(32783, ref dblEnableAWB, ref dblReserved); // get run once state
+                m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_GET_AUTO_WB_ONCE, ref dblEnableAWB, ref dblReserved); // get run once state
                 if (m_s32Ret != 0) {
                     // Enable Check Box & release thread
                     SetRunOnceThreadSafe(false, true);
@@ -301,7 +301,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             // 1 starts run once, 0 stops it.
             double dblEnableAWB = (bEnable)? 1 : 0;
             double dblReserved = 0;
-            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(32782, ref dblEnableAWB, ref dblReserved); // set run once
+            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_SET_AUTO_WB_ONCE, ref dblEnableAWB, ref dblReserved); // set run once
             if (m_s32Ret != 0) {
                 listBoxErrorState.Items.Add("Error: Can´t set AutoParmeter: AWB run once");
             }
@@ -492,12 +492,12 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             // Reads the current red/blue offset pair first, so that writing it back with only the
             // red element replaced keeps the device's blue offset. Example: device (5, -3), red
             // slider 10, so (10, -3) is written.
-            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(32777, ref dblMin, ref dblMax);
+            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_GET_AUTO_WB_OFFSET_RGB, ref dblMin, ref dblMax);
 
             // set red offset
 
             dblMin = System.Convert.ToDouble(Slider_AWB_Red_offset.Value); // Red offset
-            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(32776, ref dblMin, ref dblMax);
+            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_SET_AUTO_WB_OFFSET_RGB, ref dblMin, ref dblMax);
             if (m_s32Ret == 0)
                 m_CameraParameters.Whitebalance.s32RedOffset = Slider_AWB_Red_offset.Value;
             else
@@ -523,12 +523,12 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 
             // The pair is read again because the red write above may have changed it. Only the
             // blue element is then replaced.
-            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(32777, ref dblMin, ref dblMax);
+            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_GET_AUTO_WB_OFFSET_RGB, ref dblMin, ref dblMax);
 
             // set blue offset
 
             dblMax = System.Convert.ToDouble(Slider_AWB_Blue_offset.Value); // Blue offset
-            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(32776, ref dblMin, ref dblMax);
+            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_SET_AUTO_WB_OFFSET_RGB, ref dblMin, ref dblMax);
 
             if (m_s32Ret == 0)
                 m_CameraParameters.Whitebalance.s32BlueOffset = Slider_AWB_Blue_offset.Value;
@@ -551,12 +551,12 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 
             // Minimum and maximum gain travel as one pair. Each write keeps the other bound at its
             // device value.
-            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(32779, ref dblMin, ref dblMax);
+            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_GET_AUTO_WB_GAIN_RANGE, ref dblMin, ref dblMax);
 
             // set minimum gain
 
             dblMin = System.Convert.ToDouble(Slider_AWB_Minimum_gain.Value); // Min gain
-            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(32778, ref dblMin, ref dblMax);
+            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_SET_AUTO_WB_GAIN_RANGE, ref dblMin, ref dblMax);
 
             if (m_s32Ret == 0)
                 m_CameraParameters.Whitebalance.s32MinimumGain = Slider_AWB_Minimum_gain.Value;
@@ -577,12 +577,12 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             dblMin = 0;
             dblMax = 0;
 
-            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(32779, ref dblMin, ref dblMax);
+            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_GET_AUTO_WB_GAIN_RANGE, ref dblMin, ref dblMax);
 
             // set maximum gain
 
             dblMax = System.Convert.ToDouble(Slider_AWB_Maximum_gain.Value); // Max gain
-            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(32778, ref dblMin, ref dblMax);
+            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_SET_AUTO_WB_GAIN_RANGE, ref dblMin, ref dblMax);
 
             if (m_s32Ret == 0)
                 m_CameraParameters.Whitebalance.s32MaximumGain = Slider_AWB_Maximum_gain.Value;
@@ -606,7 +606,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             // spans 0..current max, maximum gain spans current min..100. Example: device (20, 80)
             // gives min-gain 0..80 and max-gain 20..100, so the minimum can never be set above the
             // maximum.
-            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(32779, ref dblMin, ref dblMax);
+            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_GET_AUTO_WB_GAIN_RANGE, ref dblMin, ref dblMax);
             if (m_s32Ret == 0) {
                 // The outer bounds 0 and 100 are fixed. Only the inner bounds come from the
                 // device.
@@ -634,7 +634,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             // Speed, hysteresis and skipframes each go in the first element alone. The second
             // stays 0.
             dblMin = System.Convert.ToDouble(Slider_AWB_Speed.Value); // Speed
-            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(32780, ref dblMin, ref dblMax);
+            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_SET_AUTO_WB_SPEED, ref dblMin, ref dblMax);
 
             if (m_s32Ret == 0)
                 m_CameraParameters.Whitebalance.s32Speed = Slider_AWB_Speed.Value;
@@ -656,7 +656,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             dblMax = 0;
 
             dblMin = System.Convert.ToDouble(Slider_AWB_Hysteresis.Value); // Hysteresis
-            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(32789, ref dblMin, ref dblMax);
+            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_SET_AUTO_WB_HYSTERESIS, ref dblMin, ref dblMax);
 
             if (m_s32Ret == 0)
                 m_CameraParameters.Whitebalance.s32Hysteresis = Slider_AWB_Hysteresis.Value;
@@ -678,7 +678,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
             dblMax = 0;
 
             dblMin = System.Convert.ToDouble(Slider_AWB_Skipframes.Value); // Skipframes
-            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(32795, ref dblMin, ref dblMax);
+            m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_SET_AUTO_WB_SKIPFRAMES, ref dblMin, ref dblMax);
 
             if (m_s32Ret == 0)
                 m_CameraParameters.Whitebalance.s32Skipframes = Slider_AWB_Skipframes.Value;

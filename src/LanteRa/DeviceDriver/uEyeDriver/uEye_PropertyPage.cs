@@ -21,10 +21,10 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 
       // get & display trigger mode 
       s32TriggerMode = 0;
-      s32TriggerMode = m_device.Get_uEyeObject().SetExternalTrigger(0x8000); // GET_TRIGGER_MODE
+      s32TriggerMode = m_device.Get_uEyeObject().SetExternalTrigger((int)uEye.IS_GET_CMD.IS_GET_EXTERNALTRIGGER);
 
       // get supported trigger modes
-      int s32TriggerModes = m_device.Get_uEyeObject().SetExternalTrigger(0x8004);
+      int s32TriggerModes = m_device.Get_uEyeObject().SetExternalTrigger((int)uEye.IS_GET_CMD.IS_GET_SUPPORTED_TRIGGER_MODE);
 
       RadioTriggerOff.Enabled = true;
       // SOFTWARE
@@ -69,7 +69,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
       }
 
       // get & display trigger delay
-      int s32SupportedDelay = m_device.Get_uEyeObject().SetTriggerDelay(0x8000); // GET_TRIGGER_DELAY
+      int s32SupportedDelay = m_device.Get_uEyeObject().SetTriggerDelay((int)uEye.IS_GET_CMD.IS_GET_TRIGGER_DELAY);
       if (s32SupportedDelay == 0)
       {
         SliderTriggerdelay.Enabled = false;
@@ -78,8 +78,8 @@ namespace LanteRa.DeviceDriver.uEyeDriver
       }
       else
       {
-        SliderTriggerdelay.Minimum = m_device.Get_uEyeObject().SetTriggerDelay(0x8001); // GET_MIN_TRIGGER_DELAY
-        SliderTriggerdelay.Maximum = m_device.Get_uEyeObject().SetTriggerDelay(0x8002); // GET_MAX_TRIGGER_DELAY
+        SliderTriggerdelay.Minimum = m_device.Get_uEyeObject().SetTriggerDelay((int)uEye.IS_GET_CMD.IS_GET_MIN_TRIGGER_DELAY);
+        SliderTriggerdelay.Maximum = m_device.Get_uEyeObject().SetTriggerDelay((int)uEye.IS_GET_CMD.IS_GET_MAX_TRIGGER_DELAY);
 
         // The GET result is both the support test (0 means off or unsupported) and the current
         // delay shown on the slider.
@@ -219,7 +219,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
     private void Initialize_Gain()
     {
       // supports the sensor an additional gain boost in the hardware
-      if (m_device.Get_uEyeObject().SetGainBoost(0x0002) == 1)
+      if (m_device.Get_uEyeObject().SetGainBoost((int)uEye.IS_GET_CMD.IS_GET_SUPPORTED_GAINBOOST) == 1)
 			{
 				CheckGainBoost.Enabled = true;
 			}
@@ -229,7 +229,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 			}
 
 			// get & display current setting of the gain parameters
-			if (m_device.Get_uEyeObject().SetGainBoost(0x8008) == 1)
+			if (m_device.Get_uEyeObject().SetGainBoost((int)uEye.IS_GET_CMD.IS_GET_GAINBOOST) == 1)
 			{
 				CheckGainBoost.Checked = true;
 			}
@@ -321,7 +321,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
       // Only the result of the second call is kept in m_s32Ret, so the fallback below reacts only
       // to a failure of that call.
       m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(0x8805, ref dEnable, ref dSpeed);
-      m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter(0x8804, ref dEnable, ref dSpeed);
+      m_s32Ret = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_SET_ENABLE_AUTO_WHITEBALANCE, ref dEnable, ref dSpeed);
 
       // default setting for auto functions failed
       if (m_s32Ret != 0)
@@ -371,7 +371,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 
       // get & display current control parameter color offset parameters: red & blue
       dblMin = dblMax = 0;
-      s32Mode = m_device.Get_uEyeObject().SetAutoParameter(0x8009, ref dblMin, ref dblMax);
+      s32Mode = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_GET_AUTO_WB_OFFSET_RGB, ref dblMin, ref dblMax);
       if (s32Mode == 0)
       {
         // The offset range is widened by 50 on each side of the returned pair. Example: -10 and 10
@@ -406,7 +406,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 
       // get & display current control parameter minimum & maximum gain
       dblMin = dblMax = 0;
-      s32Mode = m_device.Get_uEyeObject().SetAutoParameter(0x800B, ref dblMin, ref dblMax);
+      s32Mode = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_GET_AUTO_WB_GAIN_RANGE, ref dblMin, ref dblMax);
       if (s32Mode == 0)
       {
         // The two gain ranges are tied to each other. Minimum gain runs from 0 to the current
@@ -438,7 +438,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 
       // get & display current control parameter speed
       dblMin = dblMax = 0;
-      s32Mode = m_device.Get_uEyeObject().SetAutoParameter(0x800D, ref dblMin, ref dblMax);
+      s32Mode = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_GET_AUTO_WB_SPEED, ref dblMin, ref dblMax);
       if (s32Mode == 0)
       {
         // Speed has a fixed range of 0..100. Only the first returned value is shown, and the
@@ -461,7 +461,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
 
       // Hysteresis and Skipframes are only supportet by some special camera types
       dblMin = dblMax = 0;
-      s32Mode = m_device.Get_uEyeObject().SetAutoParameter(0x8017, ref dblMin, ref dblMax);
+      s32Mode = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_GET_AUTO_WB_HYSTERESIS_RANGE, ref dblMin, ref dblMax);
       if (s32Mode == 0)
       {
         Label_AWB_Hysteresis_min.Text = dblMin.ToString();
@@ -478,7 +478,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
         // The current value is read only after the range query succeeds, so the value assigned to
         // the controls is checked against a range from the camera.
         dblMin = dblMax = 0;
-        s32Mode = m_device.Get_uEyeObject().SetAutoParameter(0x8016, ref dblMin, ref dblMax);
+        s32Mode = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_GET_AUTO_WB_HYSTERESIS, ref dblMin, ref dblMax);
         if (s32Mode == 0)
         {
           NumericUpDown_AWB_Hysteresis.Value = Convert.ToDecimal(dblMin);
@@ -487,7 +487,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
       }
 
       dblMin = dblMax = 0;
-      s32Mode = m_device.Get_uEyeObject().SetAutoParameter(0x801A, ref dblMin, ref dblMax);
+      s32Mode = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_GET_AUTO_WB_SKIPFRAMES_RANGE, ref dblMin, ref dblMax);
       if (s32Mode == 0)
       {
         Label_AWB_Skipframes_min.Text = dblMin.ToString();
@@ -504,7 +504,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
         // This follows the same rule as hysteresis: the current skip-frames value is read only
         // when its range query succeeded.
         dblMin = dblMax = 0;
-        s32Mode = m_device.Get_uEyeObject().SetAutoParameter(0x801C, ref dblMin, ref dblMax);
+        s32Mode = m_device.Get_uEyeObject().SetAutoParameter((int)uEye.IS_GET_CMD.IS_GET_AUTO_WB_SKIPFRAMES, ref dblMin, ref dblMax);
         if (s32Mode == 0)
         {
           NumericUpDown_AWB_Skipframes.Value = Convert.ToDecimal(dblMin);
