@@ -170,7 +170,7 @@ namespace uEyeDriver.Tests
         private static double FrameRate(uEye camera)
         {
             double f64Rate = 0;
-            camera.SetFrameRate(0x8000, ref f64Rate);
+            camera.SetFrameRate((double)uEye.IS_GET_CMD.IS_GET_FRAMERATE, ref f64Rate);
             return f64Rate;
         }
 
@@ -252,7 +252,7 @@ namespace uEyeDriver.Tests
                 camera.SetTriggerDelay(2000);
                 camera.SetTimeout(0, 50);
                 double f64Red = -5, f64Blue = 7;
-                camera.SetAutoParameter(0x8008, ref f64Red, ref f64Blue);
+                camera.SetAutoParameter((int)uEye.IS_GET_CMD.IS_SET_AUTO_WB_OFFSET_RGB, ref f64Red, ref f64Blue);
             });
             Assert.Equal(new double[] { 1, 64, 800, 30, 20, 35, 1, 150, 4, 1, 3, 2000 }, Settings(xml, "s32ColorMode", "s32XPosAOI", "s32WidthAOI", "s32Pixelclock",
                 "f64Exposure", "s32MasterGain", "s32GainBoost", "s32Gamma", "s32EdgeEnhancement", "s32HotpixelMode", "u32FlashMode", "s32TriggerDelay"));
@@ -266,9 +266,9 @@ namespace uEyeDriver.Tests
                 uEye camera = Camera(id);
                 page.Tab("ImageFormat");
                 page.Click("Color_RGB24_RadioButton");
-                Assert.Equal(uEye.IS_CM_BGR8_PACKED, camera.SetColorMode(0x8000));
+                Assert.Equal(uEye.IS_CM_BGR8_PACKED, camera.SetColorMode((int)uEye.IS_GET_CMD.IS_GET_COLOR_MODE));
                 page.Click("RawBayerY8_RadioButton");
-                Assert.Equal(uEye.IS_CM_SENSOR_RAW8, camera.SetColorMode(0x8000));
+                Assert.Equal(uEye.IS_CM_SENSOR_RAW8, camera.SetColorMode((int)uEye.IS_GET_CMD.IS_GET_COLOR_MODE));
                 Assert.True(page.Checked("RawBayerY8_RadioButton") && !page.Checked("Color_RGB24_RadioButton"));
                 page.Select("ComboBox_ImageFormat", "640 x 480");
                 Assert.Equal(new[] { 320, 272, 640, 480 }, Aoi(camera));
@@ -285,7 +285,7 @@ namespace uEyeDriver.Tests
             {
                 page.Tab("ImageFormat");
                 page.Click("Color_RGB24_RadioButton");
-                Assert.Equal(uEye.IS_CM_MONO8, Camera(id).SetColorMode(0x8000));
+                Assert.Equal(uEye.IS_CM_MONO8, Camera(id).SetColorMode((int)uEye.IS_GET_CMD.IS_GET_COLOR_MODE));
                 Assert.Contains("Error: Can´t set colormode (RGB24)", page.Lines("listBoxErrorState"));
             });
         }
@@ -316,10 +316,10 @@ namespace uEyeDriver.Tests
                 uEye camera = Camera(id);
                 page.Tab("AOI");
                 page.Select("ComboHorizontalSubsampling", "2x");
-                Assert.Equal(new[] { 2, 320 }, new[] { camera.SetSubSampling(0x8004), Aoi(camera)[2] });
+                Assert.Equal(new[] { 2, 320 }, new[] { camera.SetSubSampling((int)uEye.IS_GET_CMD.IS_GET_SUBSAMPLING_FACTOR_HORIZONTAL), Aoi(camera)[2] });
                 Assert.Equal(320m, page.Value("EditWidth"));
                 page.Select("ComboVerticalBinning", "2x");
-                Assert.Equal(new[] { 0, 1, 2 }, new[] { camera.SetSubSampling(0x8000), camera.SetBinning(0x8004), camera.SetBinning(0x8008) });
+                Assert.Equal(new[] { 0, 1, 2 }, new[] { camera.SetSubSampling((int)uEye.IS_GET_CMD.IS_GET_SUBSAMPLING), camera.SetBinning((int)uEye.IS_GET_CMD.IS_GET_BINNING_FACTOR_HORIZONTAL), camera.SetBinning((int)uEye.IS_GET_CMD.IS_GET_BINNING_FACTOR_VERTICAL) });
                 Assert.Equal(new[] { "1x", "1x", "2x" }, new[] { "ComboHorizontalSubsampling", "ComboHorizontalBinning", "ComboVerticalBinning" }.Select(page.Text));
                 Assert.Equal(new decimal[] { 640, 240 }, new[] { "EditWidth", "EditHeight" }.Select(page.Value));
             });
@@ -334,10 +334,10 @@ namespace uEyeDriver.Tests
                 uEye camera = Camera(id);
                 page.Tab("Timing");
                 page.Scroll("Slider_Pixelclock", 7);
-                Assert.Equal(40, camera.SetPixelClock(0x8000));
+                Assert.Equal(40, camera.SetPixelClock((int)uEye.IS_GET_CMD.IS_GET_PIXEL_CLOCK));
                 Assert.Equal("40", page.Text("DomainUpDown_Pixelclock"));
                 page.Do(() => page.Control<DomainUpDown>("DomainUpDown_Pixelclock").Text = "10");
-                Assert.Equal(10, camera.SetPixelClock(0x8000));
+                Assert.Equal(10, camera.SetPixelClock((int)uEye.IS_GET_CMD.IS_GET_PIXEL_CLOCK));
                 Assert.Equal(1, page.Position("Slider_Pixelclock"));
                 Assert.Equal(string.Format("{0:0.##} fps", FrameRate(camera)), page.Text("LblFramerateMax"));
                 page.Type("NumericUpDown_Framerate", "3");
@@ -373,7 +373,7 @@ namespace uEyeDriver.Tests
                 Assert.Equal(new[] { 30, 40, 50, 100 }, Gains(Camera(id)));
                 Assert.Equal(new decimal[] { 30, 40, 50, 100 }, new[] { "EditMasterGain", "EditRedGain", "EditGreenGain", "EditBlueGain" }.Select(page.Value));
                 Assert.Equal(100, page.Position("SliderBlueGain"));
-                Assert.Equal(uEye.IS_SET_GAINBOOST_ON, Camera(id).SetGainBoost(0x8008));
+                Assert.Equal(uEye.IS_SET_GAINBOOST_ON, Camera(id).SetGainBoost((int)uEye.IS_GET_CMD.IS_GET_GAINBOOST));
             });
             Assert.Equal(new double[] { 30, 100, 1 }, Settings(xml, "s32MasterGain", "s32BlueGain", "s32GainBoost"));
         }
@@ -394,9 +394,9 @@ namespace uEyeDriver.Tests
                 Assert.Equal(255, Get<int>(camera.Blacklevel, 7));
                 page.Check("CheckGamma", true);
                 page.Scroll("SliderGamma", 160);
-                Assert.Equal(160, camera.SetGamma(0x8000));
+                Assert.Equal(160, camera.SetGamma((int)uEye.IS_GET_CMD.IS_GET_GAMMA));
                 page.Type("EditGamma", "999");
-                Assert.Equal(new[] { 220, 220 }, new[] { camera.SetGamma(0x8000), page.Position("SliderGamma") });
+                Assert.Equal(new[] { 220, 220 }, new[] { camera.SetGamma((int)uEye.IS_GET_CMD.IS_GET_GAMMA), page.Position("SliderGamma") });
                 page.Check("CheckEdgeEnhancement", true);
                 page.Type("EditEdgeEnhancement", "20");
                 Assert.Equal(new[] { 9, 9 }, new[] { Get<int>(camera.EdgeEnhancement, 3), page.Position("SliderEdgeEnhancement") });
@@ -431,23 +431,23 @@ namespace uEyeDriver.Tests
                 uEye camera = Camera(id);
                 page.Tab("Trigger");
                 page.Click("RadioSoftwareTrigger");
-                Assert.Equal(0x1008, camera.SetExternalTrigger(0x8000));
+                Assert.Equal(0x1008, camera.SetExternalTrigger((int)uEye.IS_GET_CMD.IS_GET_EXTERNALTRIGGER));
                 page.Click("RadioFallingEdge");
-                Assert.Equal(0x1001, camera.SetExternalTrigger(0x8000));
+                Assert.Equal(0x1001, camera.SetExternalTrigger((int)uEye.IS_GET_CMD.IS_GET_EXTERNALTRIGGER));
                 Assert.False(page.Enabled("Button_Software_Trigger_Preview"));
                 page.Click("RadioRisingEdge");
-                Assert.Equal(0x1002, camera.SetExternalTrigger(0x8000));
+                Assert.Equal(0x1002, camera.SetExternalTrigger((int)uEye.IS_GET_CMD.IS_GET_EXTERNALTRIGGER));
                 page.Check("CheckTriggerDelay", true);
                 page.Scroll("SliderTriggerdelay", 1500);
-                Assert.Equal(1500, camera.SetTriggerDelay(0x8000));
+                Assert.Equal(1500, camera.SetTriggerDelay((int)uEye.IS_GET_CMD.IS_GET_TRIGGER_DELAY));
                 page.Type("EditTriggerdelay", "50000");         // held to the camera's maximum
-                Assert.Equal(new[] { 30000, 30000 }, new[] { camera.SetTriggerDelay(0x8000), (int)page.Value("EditTriggerdelay") });
+                Assert.Equal(new[] { 30000, 30000 }, new[] { camera.SetTriggerDelay((int)uEye.IS_GET_CMD.IS_GET_TRIGGER_DELAY), (int)page.Value("EditTriggerdelay") });
                 page.Type("EditTriggerTimeout", "5000");        // ms; the camera counts 10 ms
                 uint u32Timeout = 0;
                 camera.GetTimeout(0, ref u32Timeout);
                 Assert.Equal(new[] { 500, 5000 }, new[] { (int)u32Timeout, page.Position("SliderTriggerTimeout") });
                 page.Check("CheckTriggerDelay", false);
-                Assert.Equal(0, camera.SetTriggerDelay(0x8000));
+                Assert.Equal(0, camera.SetTriggerDelay((int)uEye.IS_GET_CMD.IS_GET_TRIGGER_DELAY));
             });
             Assert.Equal(new double[] { 0x1002, 500, 0 }, Settings(xml, "s32ExternalTrigger", "s32Timeout", "s32TriggerDelay"));
         }
@@ -470,7 +470,7 @@ namespace uEyeDriver.Tests
                 page.Scroll("Slider_AWB_Red_offset", -10);
                 page.Type("NumericUpDown_AWB_Blue_offset", "99");   // held to the maximum
                 page.Type("NumericUpDown_AWB_Maximum_gain", "60");
-                Assert.Equal(new double[] { -10, 50, 0, 60 }, AutoParameter(camera, 0x8009).Concat(AutoParameter(camera, 0x800B)));
+                Assert.Equal(new double[] { -10, 50, 0, 60 }, AutoParameter(camera, (int)uEye.IS_GET_CMD.IS_GET_AUTO_WB_OFFSET_RGB).Concat(AutoParameter(camera, (int)uEye.IS_GET_CMD.IS_GET_AUTO_WB_GAIN_RANGE)));
                 page.Check("CheckBox_AWB_RunOnce", true);          // balances once, then the mode goes off
                 WaitUntil(() => page.Get(() => page.Control<ComboBox>("ComboBox_AWB_Mode_AWB").Text == "Off" && !page.Control<CheckBox>("CheckBox_AWB_RunOnce").Checked));
                 Thread.Sleep(200);
@@ -482,7 +482,7 @@ namespace uEyeDriver.Tests
 
             PropertyPage(ColorAlias, (id, page) =>             // offsets more than 50 apart
                 Assert.Equal(new decimal[] { 40, -20 }, new[] { "NumericUpDown_AWB_Red_offset", "NumericUpDown_AWB_Blue_offset" }.Select(page.Value)),
-                camera => { double f64Red = 40, f64Blue = -20; camera.SetAutoParameter(0x8008, ref f64Red, ref f64Blue); });
+                camera => { double f64Red = 40, f64Blue = -20; camera.SetAutoParameter((int)uEye.IS_GET_CMD.IS_SET_AUTO_WB_OFFSET_RGB, ref f64Red, ref f64Blue); });
         }
 
         [Fact]
