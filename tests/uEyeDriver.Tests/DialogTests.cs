@@ -520,6 +520,8 @@ namespace uEyeDriver.Tests
                 Func<int> frames = () => int.Parse(page.Text("LblFrames").Substring("Frames: ".Length));
                 int before = frames();
                 page.Click("Start_Stop_Preview");
+                page.Select("ComboBox_ImageFormat", "640 x 480");
+                page.Select("ComboBox_ImageFormat", "undefined");     // the preview goes on after either choice
                 Assert.Equal("Stop", page.Text("Start_Stop_Preview"));
                 WaitUntil(() => frames() >= before + 3);
                 page.Click("Start_Stop_Preview");

@@ -736,11 +736,12 @@ namespace LanteRa.DeviceDriver.uEyeDriver
                 {
 
                     // Choosing the "undefined" entry only records the name and returns early. No
-                    // format is set and UpdatePreview is not called, so the preview stays stopped
-                    // from Preview_StopCapture above.
+                    // format is set and UpdatePreview is not called, so the preview stopped above
+                    // is started again here.
                     if (string.Compare((string)"undefined", (string)(this.FormatInfoList[ComboBox_ImageFormat.SelectedIndex].FormatName)) == 0)
                     {
                         m_CameraParameters.ImageFormat.sFormatName = "undefined";
+                        Preview_StartCapture();
                         return;
                     }
 
@@ -798,6 +799,8 @@ namespace LanteRa.DeviceDriver.uEyeDriver
                     }
                 }
             }
+            // Also when the list query failed or no name matched, the preview runs again.
+            Preview_StartCapture();
         }
 
         private void Slider_Width_AOI_Scroll(System.Object sender, System.EventArgs e)
