@@ -900,6 +900,7 @@ namespace LanteRa.DeviceDriver.uEyeDriver
                 // pixel, the same as 16-bit modes.
                 case (int)uEye.IS_COLOR_MODE.IS_CM_MONO16:
                 case (int)uEye.IS_COLOR_MODE.IS_CM_SENSOR_RAW16:
+                case (int)uEye.IS_COLOR_MODE.IS_CM_CBYCRY_PACKED:
                     m_s32BitsPerPixel = 16;
                     break;
 
