@@ -182,11 +182,10 @@ public partial class uEye
 	public struct UEYE_ETH_ADDR_MAC
 	{
 		/// <summary>
-		/// ByValTStr with SizeConst=6 marshals the six address octets as a six-character ANSI
-		/// string, so a zero octet ends the string early.
+		/// The six address octets, marshalled as they are.
 		/// </summary>
-		[MarshalAs( UnmanagedType.ByValTStr, SizeConst = 6 )]
-		public string abyOctet;
+		[MarshalAs( UnmanagedType.ByValArray, SizeConst = 6 )]
+		public byte[] abyOctet;
 	}
 	
 	public struct UEYE_ETH_AUTOCFG_IP_SETUP
