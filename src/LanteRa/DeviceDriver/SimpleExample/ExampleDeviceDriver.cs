@@ -607,16 +607,6 @@ namespace LanteRa.DeviceDriver.SimpleExample
 
 			// Reading the slot before any check throws for an ID outside the 24-entry table.
 			ExampleDevice uEyeCam = m_Devices[s32TempDeviceId_NC60];
-			// Both counters are decreased before the ID is checked, so closing an ID that is not
-			// open still changes them.
-			m_s32ValidCamerasCounter = m_s32ValidCamerasCounter - 1;
-			m_s32CameraCounter = m_s32CameraCounter - 1;
-
-			// destroy pop-up message box
-			if (ThreadMessagePage != null && m_s32ValidCamerasCounter == 0)
-			{
-				DestroyMessagePage();
-			}
 
 			// wrong device?
 			if (null == uEyeCam)
@@ -630,6 +620,15 @@ namespace LanteRa.DeviceDriver.SimpleExample
 				return false;
 			}
 
+			// The counters change only for an ID that is open.
+			m_s32ValidCamerasCounter = m_s32ValidCamerasCounter - 1;
+			m_s32CameraCounter = m_s32CameraCounter - 1;
+
+			// destroy pop-up message box
+			if (ThreadMessagePage != null && m_s32ValidCamerasCounter == 0)
+			{
+				DestroyMessagePage();
+			}
 
 			// remove camera from opened cameras collection
 			m_colOpenDevices.Remove(uEyeCam);
